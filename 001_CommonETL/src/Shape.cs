@@ -157,6 +157,15 @@ namespace CommonETL
 			set{result = value;}
 		}
 
+		/// <summary>
+		/// Values of Status: Origin (not run yet, a new shape's 0) and GainData (run, Result set).
+		/// </summary>
+		public class ExecStatus
+		{
+			public const int Origin = 0;
+			public const int GainData = 1;
+		}
+
 		private int status = 0;
 		/// <summary>
         /// 执行状态

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.Odbc;
 using System.Data.SqlClient;
+using DBAdmin_Oracle;
 #endregion
 
 namespace DBAdmin_MySQL

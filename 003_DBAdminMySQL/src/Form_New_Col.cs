@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
+using DBAdmin_Oracle;
 
 namespace DBAdmin_MySQL
 {

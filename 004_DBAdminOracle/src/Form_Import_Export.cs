@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using CommonLib;
 
 namespace DBAdmin_Oracle
 {
