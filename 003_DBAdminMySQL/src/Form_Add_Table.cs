@@ -7,5 +7,6 @@ namespace DBAdmin_MySQL
 	{
 		public DataTable newtable;
 		public DataGrid dg_Table_Col;
+		public Form_Add_Table(string driver, IDbConnection connection, string database, string user) { }
 	}
 }

@@ -160,6 +160,7 @@ namespace DBAdmin_MySQL
 		private System.Drawing.Font Font;
 		private System.Drawing.Size MinimumSize;
 		// TODO(skeleton, SQL_Edit helper): state fields, constructor, handlers
+		public SQL_Edit(string Driver, IDbConnection Connection, string Server, string Database, string User, string Password) { InitializeComponent(); }
 		private void tv_Obj_Tree_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { }
 		private void ObjTree_DoubleClick(object sender, System.EventArgs e) { }
 		private void tv_Obj_Tree_AfterLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e) { }
