@@ -62,6 +62,8 @@ namespace DBAdmin.Tests
 		private static void CopyDirectory(string from, string to)
 		{
 			Directory.CreateDirectory(to);
+			if (!Directory.Exists(from))
+				return;
 			foreach (string file in Directory.GetFiles(from))
 				File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
 			foreach (string dir in Directory.GetDirectories(from))
