@@ -191,14 +191,6 @@ namespace CommonETL
 
 				}
 
-				// Selecting the first method gives the grid a current row for adding parameters
-				// and for testing.
-				if (((DataTable)this.dg_Method.DataSource).Rows.Count>0)
-				{
-					this.dg_Method.CurrentRowIndex = 0;
-					this.dg_Method.Select(0);
-				}
-
 				this.rtb_Desc.Text = node.SelectSingleNode("desc").InnerText;
 			}
 		}
@@ -1263,7 +1255,7 @@ namespace CommonETL
 					{
 						//拷贝DLL文件到\Dll\目录下。
 
-						File.Copy(this.tb_Dll_Addr.Text.ToString(),Utility.InitEtlDirectory()+"\\Dll\\"+this.tb_Dll_Addr.Text.Substring(this.tb_Dll_Addr.Text.LastIndexOf("\\")+1)
+						File.Copy(this.tb_Dll_Addr.Text.ToString(),Utility.InitEtlDirectory()+"\\Dll\\"+this.tb_Dll_Addr.Text.Substring(this.tb_Dll_Addr.Text.LastIndexOfAny(new char[] {'\\', '/'})+1)
 							,true);
 
 						// New items are appended under the first dllfunc element in the document.
@@ -1273,11 +1265,11 @@ namespace CommonETL
 						for (int i =0;i<root.SelectNodes("dllfuncItem").Count;i++)
 						{
 							// Item ids are "df" followed by a number, and Substring(2) drops the
-							// prefix. A last item "df7" gives 7, so the new item gets "df8". With
+							// prefix. A highest item "df7" gives 7, so the new item gets "df8". With
 							// no items the loop does not run and the id is "df1".
-							if (int.Parse(root.LastChild.Attributes["id"].Value.Substring(2))>imaxid)
+							if (int.Parse(root.SelectNodes("dllfuncItem")[i].Attributes["id"].Value.Substring(2))>imaxid)
 							{
-                                imaxid = int.Parse(root.LastChild.Attributes["id"].Value.Substring(2));
+                                imaxid = int.Parse(root.SelectNodes("dllfuncItem")[i].Attributes["id"].Value.Substring(2));
 							}
 						}
 
@@ -1366,7 +1358,7 @@ namespace CommonETL
 				else if (this.operatetype=="U")
 				{
 					//拷贝DLL文件到\Dll\目录下。
-					File.Copy(this.tb_Dll_Addr.Text.ToString(),Utility.InitEtlDirectory()+"\\Dll\\"+this.tb_Dll_Addr.Text.Substring(this.tb_Dll_Addr.Text.LastIndexOf("\\")+1)
+					File.Copy(this.tb_Dll_Addr.Text.ToString(),Utility.InitEtlDirectory()+"\\Dll\\"+this.tb_Dll_Addr.Text.Substring(this.tb_Dll_Addr.Text.LastIndexOfAny(new char[] {'\\', '/'})+1)
 						,true);
 					System.Xml.XmlNode node = FindDllFuncItem(ETLObject.SelectedNode.Text);
                     
@@ -1570,6 +1562,14 @@ namespace CommonETL
 
 		private void Form_Acount_Dll_Load(object sender, System.EventArgs e)
 		{
+			// Selecting the first method gives the grid a current row for adding parameters
+			// and for testing; done here, as Mono sets the current row only on a shown grid.
+			if (((DataTable)this.dg_Method.DataSource).Rows.Count>0)
+			{
+				this.dg_Method.CurrentRowIndex = 0;
+				this.dg_Method.Select(0);
+			}
+
 			this.cb_IsNull.SelectedIndex = 0;
 			this.cb_PK.SelectedIndex = 0;
 			this.cb_Unique.SelectedIndex = 0;

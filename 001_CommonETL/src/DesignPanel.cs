@@ -39,6 +39,9 @@ namespace CommonETL
 			SetStyle(ControlStyles.DoubleBuffer,true);
 			UpdateStyles();
 			InitializeComponent();
+			// blank placeholder images: the art is missing
+			for(int i=0;i<6;i++)
+				this.il_Job_Design.Images.Add(new Bitmap(60,60));
 			this.etlinit=new ETL_Form_Init();
 		}
 
@@ -86,6 +89,7 @@ namespace CommonETL
 			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.DesignPanel_MouseMove);
 			this.MouseLeave += new System.EventHandler(this.DesignPanel_MouseLeave);
 			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.DesignPanel_MouseDown);
+			this.DoubleClick += new System.EventHandler(this.DesignPanel_DoubleClick);
 
 		}
 		#endregion
@@ -1091,9 +1095,9 @@ namespace CommonETL
 							if(element.Attributes["rid"].Value=="")
 								return shape.Name+": "+"需要指定有效的数据源";
 						}
-						else if(element.LocalName=="script")
+						else if(element.LocalName=="sql")
 						{
-							if(element.Attributes["sql"].Value=="")
+							if(element.Attributes["script"].Value=="")
 								return "sql语句不能为空";
 						}
 					}
@@ -1216,6 +1220,7 @@ namespace CommonETL
 							// The connection is stored even when CreateConn reports failure; only
 							// the SQL task checks the result.
 							shape.Connection=c.Connection;
+							shape.Result=new ArrayList();
 							shape.Status=Shape.ExecStatus.GainData;
 						}
 					}
@@ -1323,10 +1328,11 @@ namespace CommonETL
 								{
 									if(((XmlNode)t_node[y].Attributes["name"]).Value==((ArrayList)parameterarr[n])[0].ToString())
 									{
-										// Parameters are matched by name. Any parameter without a
-										// match, including every direct value, is passed as null;
-										// matched ones are passed as XML text.
-										t_paraobj.SetValue(((XmlDocument)((ArrayList)parameterarr[n])[2]).OuterXml,y);
+										// Parameters are matched by name: a reference is passed as
+										// XML text, a direct value as written, and one without a
+										// match or a result as null.
+										ArrayList para=(ArrayList)parameterarr[n];
+										t_paraobj.SetValue(para.Count<3?null:para[2] is XmlDocument?((XmlDocument)para[2]).OuterXml:para[2],y);
 									}
 								}
 							}
@@ -1397,7 +1403,8 @@ namespace CommonETL
 								{
 									if(((XmlNode)t_node[y].Attributes["name"]).Value==((ArrayList)parameterarr[n])[0].ToString())
 									{
-										t_paraobj.SetValue(((XmlDocument)((ArrayList)parameterarr[n])[2]).OuterXml,y);
+										ArrayList para=(ArrayList)parameterarr[n];
+										t_paraobj.SetValue(para.Count<3?null:para[2] is XmlDocument?((XmlDocument)para[2]).OuterXml:para[2],y);
 									}
 								}
 							}
@@ -1672,8 +1679,8 @@ namespace CommonETL
 						loginfo.WriteLine(System.DateTime.Now.ToString()+"  "+"开始向'"+nextshape.Name+"'加载数据...");
 					//执行指定的作业单元
 					m_result=this.ExecuteJobUnit(nextshape,preshapes);
-					//判断是否执行作业单元
-					if(m_result=="")
+					//判断是否执行作业单元(未取得数据也算失败,否则会反复执行同一单元)
+					if(m_result==""&&nextshape.Status==Shape.ExecStatus.GainData)
 					{
 						if(nextshape.Type!="6")
 							loginfo.WriteLine(System.DateTime.Now.ToString()+"  "+"作业单元执行成功!");
@@ -1693,6 +1700,8 @@ namespace CommonETL
 						else if(nextshape.Type=="6")
 							loginfo.WriteLine(System.DateTime.Now.ToString()+"  "+"作业单元执行失败，请检查数据加载目标链接是否正常。");
 						loginfo.WriteLine();
+						//作业单元失败则结束作业
+						throw new Exception(m_result);
 					}
 					// The pending list is rebuilt from scratch each round; it holds only load
 					// units whose Status is still Origin.

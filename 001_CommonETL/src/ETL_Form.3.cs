@@ -829,12 +829,12 @@ namespace CommonETL
 		/// <summary>
 		/// The template file path is relative to the working directory, so the template content is
 		/// found only when the program starts three levels below the folder that holds
-		/// DBAdmin_SQLServer.
+		/// CommonETL.
 		/// </summary>
 		private void tv_Temp_Select(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
             //模板文件路径：
-            string path="..\\..\\..\\DBAdmin_SQLServer\\Templete.xml";
+            string path="..\\..\\..\\CommonETL\\Templete.xml";
             //显示模板内容
 			rtb_TempContent.Text=etlinit.ShowTempContent(e.Node.Tag.ToString(),path);
 		}
@@ -848,7 +848,7 @@ namespace CommonETL
 		private void tv_Personal_Select(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
             //个性文件路径：
-            string path="..\\..\\..\\DBAdmin_SQLServer\\Personal.xml";
+            string path="..\\..\\..\\CommonETL\\Personal.xml";
             //显示个性内容
 			rtb_Personal_Content.Text=etlinit.ShowTempContent(e.Node.Tag.ToString(),path);
 		}

@@ -136,7 +136,7 @@ namespace CommonETL
 						System.Xml.XmlNode parentNode = childNode.ParentNode;
 						parentNode.RemoveChild(childNode);				
 						xmldoc.Save(Utility.InitEtlObject());
-						tv_Object.Nodes.Remove(tv_Object.SelectedNode);
+						tv_Object.SelectedNode.Remove();
 						return;
 					}
 				}
@@ -160,7 +160,7 @@ namespace CommonETL
 							System.Xml.XmlNode parentNode = childNode.ParentNode;
 							parentNode.RemoveChild(childNode);				
 							xmldoc.Save(Utility.InitEtlObject());
-							tv_Object.Nodes.Remove(tv_Object.SelectedNode);
+							tv_Object.SelectedNode.Remove();
 							return;
 						}
 					}
@@ -172,7 +172,7 @@ namespace CommonETL
 							System.Xml.XmlNode parentNode = childNode.ParentNode;
 							parentNode.RemoveChild(childNode);				
 							xmldoc.Save(Utility.InitEtlObject());
-							tv_Object.Nodes.Remove(tv_Object.SelectedNode);
+							tv_Object.SelectedNode.Remove();
 							return;
 						}
 					}
@@ -195,7 +195,7 @@ namespace CommonETL
 						System.Xml.XmlNode parentNode = childNode.ParentNode;
 						parentNode.RemoveChild(childNode);				
 						xmldoc.Save(Utility.InitEtlObject());
-						tv_Object.Nodes.Remove(tv_Object.SelectedNode);
+						tv_Object.SelectedNode.Remove();
 						return;
 					}
 				}
@@ -219,7 +219,7 @@ namespace CommonETL
 						System.Xml.XmlNode parentNode = childNode.ParentNode;
 						parentNode.RemoveChild(childNode);				
 						xmldoc.Save(Utility.InitEtlObject());
-						tv_Object.Nodes.Remove(tv_Object.SelectedNode);
+						tv_Object.SelectedNode.Remove();
 						return;
 					}
 				}						
@@ -300,7 +300,7 @@ namespace CommonETL
 				node.SelectedImageIndex = 16;
 				tv_Personal.SelectedNode.Nodes.Add(node);
 				
-				string tempxmlpath = @"..\..\..\DBAdmin_SQLServer\Personal.xml";
+				string tempxmlpath = @"..\..\..\CommonETL\Personal.xml";
 				XmlDocument tempxmldoc = new XmlDocument();
 				tempxmldoc.Load(tempxmlpath);		
 				this.etlinit.FoundNode(tv_Personal.SelectedNode.Tag.ToString(), tempxmldoc.DocumentElement);
@@ -310,7 +310,7 @@ namespace CommonETL
 				element.SetAttribute("type",node.Tag.ToString());
 				element.SetAttribute("content","");
 				node1.AppendChild(element);
-				tempxmldoc.Save(@"..\..\..\DBAdmin_SQLServer\Personal.xml");
+				tempxmldoc.Save(@"..\..\..\CommonETL\Personal.xml");
 				return;
 			}
 			#endregion
@@ -323,13 +323,13 @@ namespace CommonETL
 				{
 					string type = this.tv_Personal.SelectedNode.Tag.ToString();
 					this.tv_Personal.SelectedNode.Remove();
-					string tempxmlpath = @"..\..\..\DBAdmin_SQLServer\Personal.xml";
+					string tempxmlpath = @"..\..\..\CommonETL\Personal.xml";
 					XmlDocument tempxmldoc = new XmlDocument();
 					tempxmldoc.Load(tempxmlpath);		
 					this.etlinit.FoundNode(type, tempxmldoc.DocumentElement);
 					XmlNode node = this.etlinit.tempNode;
 					node.ParentNode.RemoveChild(node);	
-					tempxmldoc.Save(@"..\..\..\DBAdmin_SQLServer\Personal.xml");
+					tempxmldoc.Save(@"..\..\..\CommonETL\Personal.xml");
 				}
 			}
 			#endregion
@@ -343,7 +343,7 @@ namespace CommonETL
 					string type = this.tv_Personal.SelectedNode.Tag.ToString();
 					this.tv_Personal.SelectedNode.Nodes.Clear();
 
-					string tempxmlpath =@"..\..\..\DBAdmin_SQLServer\Personal.xml";
+					string tempxmlpath =@"..\..\..\CommonETL\Personal.xml";
 					XmlDocument tempxmldoc = new XmlDocument();
 					tempxmldoc.Load(tempxmlpath);		
 					this.etlinit.FoundNode(type, tempxmldoc.DocumentElement);
@@ -357,7 +357,7 @@ namespace CommonETL
 					{
 						node.RemoveChild((XmlNode)al[i]);
 					}
-					tempxmldoc.Save(@"..\..\..\DBAdmin_SQLServer\Personal.xml");
+					tempxmldoc.Save(@"..\..\..\CommonETL\Personal.xml");
 				}
 			}
 			#endregion
@@ -401,7 +401,7 @@ namespace CommonETL
 					{
 						string type = tv_Personal.SelectedNode.Tag.ToString();
 
-						string tempxmlpath = @"..\..\..\DBAdmin_SQLServer\Personal.xml";
+						string tempxmlpath = @"..\..\..\CommonETL\Personal.xml";
 						XmlDocument tempxmldoc = new XmlDocument();
 						tempxmldoc.Load(tempxmlpath);		
 						this.etlinit.FoundNode(type, tempxmldoc.DocumentElement);
@@ -409,7 +409,7 @@ namespace CommonETL
 
 				
 						node.Attributes["name"].Value = e.Label.ToString();
-						tempxmldoc.Save(@"..\..\..\DBAdmin_SQLServer\Personal.xml");
+						tempxmldoc.Save(@"..\..\..\CommonETL\Personal.xml");
 						e.Node.EndEdit(true);
 					}
 					else
@@ -438,13 +438,13 @@ namespace CommonETL
 		/// <param name="e"></param>
 		private void bt_Save_Click(object sender, System.EventArgs e)
 		{
-			string tempxmlpath = @"..\..\..\DBAdmin_SQLServer\Personal.xml";
+			string tempxmlpath = @"..\..\..\CommonETL\Personal.xml";
 			XmlDocument tempxmldoc = new XmlDocument();
 			tempxmldoc.Load(tempxmlpath);		
 			this.etlinit.FoundNode(tv_Personal.SelectedNode.Tag.ToString(),tempxmldoc.DocumentElement);
 			XmlNode node = this.etlinit.tempNode;
 			node.Attributes["content"].Value = this.rtb_Personal_Content.Text;
-			tempxmldoc.Save(@"..\..\..\DBAdmin_SQLServer\Personal.xml");
+			tempxmldoc.Save(@"..\..\..\CommonETL\Personal.xml");
 			MessageBox.Show("保存成功！");	
 		}		
 

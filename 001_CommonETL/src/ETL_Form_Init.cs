@@ -1,7 +1,10 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Data.Odbc;
 using System.Data.OleDb;
+using System.Drawing;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
@@ -12,7 +15,7 @@ namespace CommonETL
 	/// 数据与XML操作: runs SQL on a login's connection and reads the ETL repository XML
 	/// for the trees, lists and attribute pages of the ETL window.
 	/// </summary>
-	public class ETL_Form_Init
+	public partial class ETL_Form_Init
 	{
 		/// <summary>
 		/// The element found by the last FoundNode.
@@ -114,18 +117,226 @@ namespace CommonETL
 			}
 			return ds;
 		}
-		// TODO(skeleton, ETL helper): real bodies
-		public void FoundObjNodes(TreeNode parent, XmlElement root) { throw new NotImplementedException(); }
-		public void FoundTempNodes(TreeNode parent, XmlElement root) { throw new NotImplementedException(); }
-		public void FoundPersonalNodes(TreeNode parent, XmlElement root) { throw new NotImplementedException(); }
-		public string ShowTempContent(string tag, string path) { throw new NotImplementedException(); }
-		public void ObjList_TableStyle(DataGrid grid, string tableName) { throw new NotImplementedException(); }
-		public DataTable ShowObjList(XmlDocument doc, string quotedCodes) { throw new NotImplementedException(); }
-		public string ObjAttribute(XmlDocument doc, string quotedCode, string name) { throw new NotImplementedException(); }
-		public DataTable LogList(XmlDocument doc, string jobName) { throw new NotImplementedException(); }
-		public string XmlScript(XmlDocument tableXml, string dbType) { throw new NotImplementedException(); }
-		public string XmlDataScript(XmlDocument tableXml, string dbType) { throw new NotImplementedException(); }
-		public void WebMethod_TableStyle(DataGrid grid, string tableName) { throw new NotImplementedException(); }
-		public void WebPara_TableStyle(DataGrid grid, string tableName) { throw new NotImplementedException(); }
+		/// <summary>
+		/// Builds the object tree from ETLObject.xml: a container element gives a node with its
+		/// type as Tag and its image; an item (type "1") gets its parent's Tag + ".1" and image,
+		/// as the create dialogs do; properties (type "0") give no node.
+		/// </summary>
+		public void FoundObjNodes(TreeNode parent, XmlElement root)
+		{
+			foreach (XmlNode child in root.ChildNodes)
+			{
+				XmlElement element = child as XmlElement;
+				if (element == null || element.GetAttribute("type") == "0")
+					continue;
+				TreeNode node = new TreeNode(element.GetAttribute("name"));
+				if (element.GetAttribute("type") == "1")
+				{
+					node.Tag = parent.Tag.ToString() + ".1";
+					node.ImageIndex = parent.ImageIndex;
+					node.SelectedImageIndex = parent.SelectedImageIndex;
+				}
+				else
+				{
+					node.Tag = element.GetAttribute("type");
+					node.ImageIndex = int.Parse(element.GetAttribute("image"));
+					node.SelectedImageIndex = node.ImageIndex;
+				}
+				parent.Nodes.Add(node);
+				FoundObjNodes(node, element);
+			}
+		}
+
+		/// <summary>
+		/// Adds one tree node per Node element (Text = name, Tag = type), recursively.
+		/// </summary>
+		public void FoundTempNodes(TreeNode parent, XmlElement root)
+		{
+			FoundNodes(parent, root, -1);
+		}
+
+		/// <summary>
+		/// As FoundTempNodes, with the favourites image.
+		/// </summary>
+		public void FoundPersonalNodes(TreeNode parent, XmlElement root)
+		{
+			FoundNodes(parent, root, 16);
+		}
+
+		private void FoundNodes(TreeNode parent, XmlElement root, int image)
+		{
+			foreach (XmlNode child in root.SelectNodes("Node"))
+			{
+				TreeNode node = new TreeNode(child.Attributes["name"].Value);
+				node.Tag = child.Attributes["type"].Value;
+				node.ImageIndex = image;
+				node.SelectedImageIndex = image;
+				parent.Nodes.Add(node);
+				FoundNodes(node, (XmlElement)child, image);
+			}
+		}
+
+		/// <summary>
+		/// The content of the Node whose type is tag in the XML file at path; "" for the root.
+		/// </summary>
+		public string ShowTempContent(string tag, string path)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.Load(path);
+			FoundNode(tag, doc.DocumentElement);
+			if (tempNode == null || tempNode.Attributes["content"] == null)
+				return "";
+			return tempNode.Attributes["content"].Value;
+		}
+
+		/// <summary>
+		/// The repository items of a quoted list of codes: S data sources, J jobs, SF system,
+		/// WF Web Service and DLL functions, F all functions.
+		/// </summary>
+		private static ArrayList ObjItems(XmlDocument doc, string quotedCodes)
+		{
+			ArrayList items = new ArrayList();
+			foreach (string code in quotedCodes.Replace("'", "").Split(','))
+			{
+				string paths;
+				switch (code.Trim().ToUpper())
+				{
+					case "S": paths = "root/source/sourceItem"; break;
+					case "J": paths = "root/job/jobItem"; break;
+					case "SF": paths = "root/func/sysfunc/sysfuncItem"; break;
+					case "WF": paths = "root/func/webfunc/webfuncItem"; break;
+					case "DF": paths = "root/func/dllfunc/dllfuncItem"; break;
+					case "F": paths = "root/func/sysfunc/sysfuncItem|root/func/webfunc/webfuncItem|root/func/dllfunc/dllfuncItem"; break;
+					default: continue;
+				}
+				foreach (XmlNode item in doc.SelectNodes(paths))
+					items.Add(item);
+			}
+			return items;
+		}
+
+		private static string Attribute(XmlNode node, string name)
+		{
+			return node.Attributes[name] == null ? "" : node.Attributes[name].Value;
+		}
+
+		/// <summary>
+		/// Puts a read-only text style with the given columns on the grid.
+		/// </summary>
+		private static void TableStyle(DataGrid grid, string tableName, params string[] columns)
+		{
+			DataGridTableStyle style = new DataGridTableStyle();
+			style.AlternatingBackColor = Color.Moccasin;
+			style.SelectionBackColor = Color.DodgerBlue;
+			style.GridLineColor = Color.LightGray;
+			style.MappingName = tableName;
+			style.ReadOnly = true;
+			foreach (string column in columns)
+			{
+				DataGridTextBoxColumn col = new DataGridTextBoxColumn();
+				col.MappingName = column;
+				col.HeaderText = column;
+				col.NullText = "";
+				col.Width = 100;
+				col.ReadOnly = true;
+				style.GridColumnStyles.Add(col);
+			}
+			grid.TableStyles.Clear();
+			grid.TableStyles.Add(style);
+		}
+
+		public void ObjList_TableStyle(DataGrid grid, string tableName)
+		{
+			TableStyle(grid, tableName, "名称", "类型", "状态", "创建日期", "描述");
+		}
+
+		/// <summary>
+		/// One row per item of the codes, in a table named "obj" (ObjList_TableStyle).
+		/// </summary>
+		public DataTable ShowObjList(XmlDocument doc, string quotedCodes)
+		{
+			DataTable table = new DataTable("obj");
+			foreach (string column in new string[] { "名称", "类型", "状态", "创建日期", "描述" })
+				table.Columns.Add(column);
+			foreach (XmlNode item in ObjItems(doc, quotedCodes))
+			{
+				XmlNode desc = item.SelectSingleNode("desc");
+				table.Rows.Add(new object[] { Attribute(item, "name"),
+					Attribute(item, "sourcetype") + Attribute(item, "jobtype") + Attribute(item, "functype"),
+					Attribute(item, "status"), Attribute(item, "createdate"),
+					desc == null ? Attribute(item, "desc") : desc.InnerText });
+			}
+			return table;
+		}
+
+		/// <summary>
+		/// The attribute page of the named item: its attributes, then one "label: text" line per
+		/// property and one line per method with its parameters.
+		/// </summary>
+		public string ObjAttribute(XmlDocument doc, string quotedCode, string name)
+		{
+			foreach (XmlNode item in ObjItems(doc, quotedCode))
+			{
+				if (Attribute(item, "name") != name)
+					continue;
+				StringBuilder text = new StringBuilder();
+				text.Append("名称: " + name + "\n");
+				text.Append("类型: " + Attribute(item, "sourcetype") + Attribute(item, "jobtype") + Attribute(item, "functype") + "\n");
+				if (item.Attributes["status"] != null)
+					text.Append("状态: " + Attribute(item, "status") + "\n");
+				text.Append("创建日期: " + Attribute(item, "createdate") + "\n");
+				if (item.Attributes["desc"] != null)
+					text.Append("描述: " + Attribute(item, "desc") + "\n");
+				foreach (XmlNode property in item.ChildNodes)
+				{
+					if (property.Name == "logs" || !(property is XmlElement))
+						continue;
+					if (property.Name != "methods")
+					{
+						text.Append(Attribute(property, "name") + ": " + property.InnerText + "\n");
+						continue;
+					}
+					text.Append(Attribute(property, "name") + ":\n");
+					foreach (XmlNode method in property.SelectNodes("method"))
+					{
+						ArrayList paras = new ArrayList();
+						foreach (XmlNode para in method.SelectNodes("parameter"))
+							paras.Add(Attribute(para, "datatype") + " " + Attribute(para, "name"));
+						text.Append("    " + Attribute(method, "returntype") + " " + Attribute(method, "name") + "(" + String.Join(", ", (string[])paras.ToArray(typeof(string))) + ")\n");
+					}
+				}
+				return text.ToString();
+			}
+			return "";
+		}
+
+		/// <summary>
+		/// The logs of a job: log name, date and status.
+		/// </summary>
+		public DataTable LogList(XmlDocument doc, string jobName)
+		{
+			DataTable table = new DataTable("log");
+			table.Columns.Add("日志名称");
+			table.Columns.Add("生成时间");
+			table.Columns.Add("状态");
+			foreach (XmlNode job in ObjItems(doc, "'J'"))
+			{
+				if (Attribute(job, "name") != jobName)
+					continue;
+				foreach (XmlNode log in job.SelectNodes("logs/log"))
+					table.Rows.Add(new object[] { Attribute(log, "name"), Attribute(log, "logdate"), Attribute(log, "status") });
+			}
+			return table;
+		}
+
+		public void WebMethod_TableStyle(DataGrid grid, string tableName)
+		{
+			TableStyle(grid, tableName, "方法名", "返回类型");
+		}
+
+		public void WebPara_TableStyle(DataGrid grid, string tableName)
+		{
+			TableStyle(grid, tableName, "方法名", "参数名", "参数类型");
+		}
 	}
 }

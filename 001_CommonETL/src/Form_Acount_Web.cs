@@ -176,13 +176,6 @@ namespace CommonETL
 						ds1.Tables["参数"].Rows.Add(drpara);
 					}
 				}
-				// Selecting the first method gives CurrentRowIndex a valid row, so a parameter can
-				// be added or a test run without clicking first.
-				if(((DataTable)dg_Method.DataSource).Rows.Count >0)
-				{
-					dg_Method.CurrentRowIndex  = 0;
-					dg_Method.Select(0); 
-				}
 				rtb_Desc.Text = xndataConfig.SelectSingleNode("desc").InnerText;
 			}
 		}
@@ -1166,11 +1159,11 @@ namespace CommonETL
 						for(int i=0;i<xnroot.SelectNodes("webfuncItem").Count;i++)
 						{
 							// Ids are "wf" followed by a number, and Substring(2) drops the
-							// prefix, so a last id of wf7 gives wf8 for the new item. A suffix
+							// prefix, so a highest id of wf7 gives wf8 for the new item. A suffix
 							// that is not a number makes int.Parse throw, and the catch below
 							// reports it.
-							if(int.Parse(xnroot.LastChild.Attributes["id"].Value.Substring(2))>maxid)
-								maxid=int.Parse(xnroot.LastChild.Attributes["id"].Value.Substring(2));
+							if(int.Parse(xnroot.SelectNodes("webfuncItem")[i].Attributes["id"].Value.Substring(2))>maxid)
+								maxid=int.Parse(xnroot.SelectNodes("webfuncItem")[i].Attributes["id"].Value.Substring(2));
 						}
 				
 						// 一级节点
@@ -1329,6 +1322,14 @@ namespace CommonETL
 
 		private void Form_Acount_Web_Load(object sender, System.EventArgs e)
 		{
+			// Selecting the first method gives CurrentRowIndex a valid row, so a parameter can
+			// be added or a test run without clicking first; done here, as Mono sets the current
+			// row only on a shown grid.
+			if(((DataTable)dg_Method.DataSource).Rows.Count >0)
+			{
+				dg_Method.CurrentRowIndex  = 0;
+				dg_Method.Select(0); 
+			}
 			// Index 0 selects "true" for nullable, primary key and unique.
 			this.cb_IsNull.SelectedIndex = 0;
 			this.cb_PK.SelectedIndex = 0;

@@ -258,14 +258,14 @@ namespace CommonETL
 
                         XmlElement xmldoc_Root = xmldoc.GetElementsByTagName("job").Item(0) as XmlElement;
                         int i_maxId = 0;
-                        // The new id is one more than the number after the leading letter of an
-                        // existing id, so "j7" gives "j8"; with no jobItem under the job node the
-                        // loop never runs and the first job gets "j1".
+                        // The new id is one more than the highest number after the leading letter
+                        // of the existing ids, so "j7" gives "j8"; with no jobItem under the job
+                        // node the loop never runs and the first job gets "j1".
                         for (int i = 0; i < xmldoc_Root.SelectNodes("jobItem").Count; i++)
                         {
-                            if (int.Parse(xmldoc_Root.LastChild.Attributes["id"].Value.Substring(1)) > i_maxId)
+                            if (int.Parse(xmldoc_Root.SelectNodes("jobItem")[i].Attributes["id"].Value.Substring(1)) > i_maxId)
                             {
-                                i_maxId = int.Parse(xmldoc_Root.LastChild.Attributes["id"].Value.Substring(1));
+                                i_maxId = int.Parse(xmldoc_Root.SelectNodes("jobItem")[i].Attributes["id"].Value.Substring(1));
                             }
                         }
 

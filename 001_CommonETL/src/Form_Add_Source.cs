@@ -1098,7 +1098,7 @@ namespace CommonETL
 												Password +
 												";";
 					}
-					this.Connection = new System.Data.OleDb.OleDbConnection(userclass);
+					this.Connection = new System.Data.Odbc.OdbcConnection(userclass);
 					this.Connection.Open();
 					if (this.Connection.State == ConnectionState.Open)
 					{
@@ -1111,7 +1111,7 @@ namespace CommonETL
 						this.DialogResult = DialogResult.None;
 					}
 				}
-				catch (System.Data.OleDb.OleDbException)
+				catch (System.Data.Odbc.OdbcException)
 				{
 					MessageBox.Show("文件不存在或者访问被拒绝！", "数据源连接失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					this.DialogResult = DialogResult.None;
@@ -1121,6 +1121,16 @@ namespace CommonETL
 					this.Connection.Close();
 				}
 			}
+		}
+
+		/// <summary>
+		/// The type code jobs connect with (Utility.CreateConn): "DSN" is stored as SYSDSN or FILEDSN.
+		/// </summary>
+		private string SourceType()
+		{
+			if (this.cbb_From_DataSource.SelectedValue.ToString() != "DSN")
+				return this.cbb_From_DataSource.SelectedValue.ToString();
+			return this.rb_From_Sys.Checked ? "SYSDSN" : "FILEDSN";
 		}
 		#endregion
 
@@ -1239,16 +1249,16 @@ namespace CommonETL
 						int idmax = 0;
 						for (int i2 = 0; i2 < root.SelectNodes("sourceItem").Count; i2++)
 						{
-							if (int.Parse(root.LastChild.Attributes["id"].Value.Substring(1)) > idmax)
+							if (int.Parse(root.SelectNodes("sourceItem")[i2].Attributes["id"].Value.Substring(1)) > idmax)
 							{
-								idmax = int.Parse(root.LastChild.Attributes["id"].Value.Substring(1));
+								idmax = int.Parse(root.SelectNodes("sourceItem")[i2].Attributes["id"].Value.Substring(1));
 							}
 						}
 						//添加元素
 						XmlElement newelement = xmldoc.CreateElement("sourceItem");
 						newelement.SetAttribute("id", "s" + System.Convert.ToString(idmax + 1));
 						newelement.SetAttribute("name", this.tb_Source_Name.Text.Trim().ToString());
-						newelement.SetAttribute("sourcetype", this.cbb_From_DataSource.SelectedValue.ToString());
+						newelement.SetAttribute("sourcetype", SourceType());
 						newelement.SetAttribute("createdate", System.DateTime.Now.ToShortDateString());
 						newelement.SetAttribute("type", "1");
 
@@ -1324,6 +1334,7 @@ namespace CommonETL
 					//获取根元素
 					XmlNode root = xmldoc.SelectSingleNode("root/source/sourceItem[@name='" + this.ETLObject.SelectedNode.Text + "']");
 					root.Attributes["name"].Value = this.tb_Source_Name.Text;
+					root.Attributes["sourcetype"].Value = SourceType();
 					//数据源类型
 					root.SelectSingleNode("dbtype").InnerText = this.cbb_From_DataSource.Text;
 					//SERVER

@@ -13,7 +13,7 @@ namespace CommonETL
 	/// </summary>
     public class Form_Set_Source : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.TabControl tc_Import_Export;
+        protected System.Windows.Forms.TabControl tc_Import_Export;
         private System.Windows.Forms.TabPage tp_From;
         private Panel pl_From;
         private Label lb_From;
@@ -25,7 +25,7 @@ namespace CommonETL
         private TreeView tv_Source;
         private TextBox tb_Source_Name;
         private GroupBox groupBox1;
-        private Button bt_OK;
+        protected Button bt_OK;
         ETL_Form_Init forminit;        
         Shape shape;//声明节点对象
         private XmlDocument xmldoc = new XmlDocument();

@@ -504,7 +504,7 @@ namespace CommonETL
 			}
 			// Only a third-level node is a method. The root and the service nodes directly under
 			// it are rejected.
-			if(tv_Web.SelectedNode==null||tv_Web.SelectedNode==tv_Web.Nodes[0]||tv_Web.SelectedNode.Parent==tv_Web.Nodes[0])
+			else if(tv_Web.SelectedNode==null||tv_Web.SelectedNode==tv_Web.Nodes[0]||tv_Web.SelectedNode.Parent==tv_Web.Nodes[0])
 			{
 				if(System.Windows.Forms.MessageBox.Show(this, "请选择需要的方法。", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand) == DialogResult.OK) 
 				{

@@ -540,7 +540,14 @@ namespace DBAdmin_MySQL
 			this.tb_Table_Name.Enabled = false;
 			this.tb_Table_Name.BackColor = Color.White;
 
-			this.tb_Table_Owner.Text = forminit.LoginToUser(driver,connecttion,user,database);
+			try
+			{
+				this.tb_Table_Owner.Text = forminit.LoginToUser(driver,connecttion,user,database);
+			}
+			catch(Exception Errstr)
+			{
+				MessageBox.Show(Errstr.Message.ToString());
+			}
 			this.tb_Table_Owner.Enabled = false;
 			this.tb_Table_Owner.BackColor = Color.White;
 
@@ -620,7 +627,22 @@ namespace DBAdmin_MySQL
 		#region 确定
 		private void bt_Col_OK_Click(object sender, System.EventArgs e)
 		{
-			this.Close();
+			// MySQL wants an identity (auto_increment) column to be a key; seed and increment have no
+			// per-column form there.
+			string commandText = "alter table "+Form_Add_Table.QuoteName(tablename)+" add "+Form_Add_Table.ColScript(this.tb_Col_Name.Text.Trim(),this.cbb_Col_Type.Text.Trim(),this.tb_Col_Len.Text.Trim(),this.rb_Null_Y.Checked,this.tb_Col_Desc.Text,this.cbb_Col_Default.Text,this.tb_Prec.Enabled ? this.tb_Prec.Text.Trim() : "",this.tb_Scale.Text.Trim(),this.rb_Seed_Y.Checked);
+			if(this.rb_Seed_Y.Checked)
+			{
+				commandText = commandText+" primary key";
+			}
+			try
+			{
+				forminit.Sql_Exec(driver,connecttion,database,user,commandText);
+				this.Close();
+			}
+			catch(Exception Errstr)
+			{
+				MessageBox.Show(Errstr.Message.ToString());
+			}
 		}
 		#endregion
 

@@ -378,10 +378,12 @@ namespace DBAdmin_MySQL
 				if(clb_Export.Items[i].ToString()=="--host=")
 				{
 					clb_Export.Items[i]="--host="+server;
+					clb_Export.SetItemChecked(i,true);
 				}
 				if(clb_Export.Items[i].ToString()=="--user=")
 				{
 					clb_Export.Items[i]="--user="+user;
+					clb_Export.SetItemChecked(i,true);
 				}
 				if(clb_Export.Items[i].ToString()=="--password=")
 				{
@@ -534,14 +536,15 @@ namespace DBAdmin_MySQL
 			fbd.Description="选择导出文件目录";
 			if(fbd.ShowDialog(this)==DialogResult.OK)
 			{
-				// Makes the chosen folder end with a backslash; a drive root already does.
+				// The export file is <database>.sql in the chosen folder; a drive root already ends
+				// with a backslash.
 				if(fbd.SelectedPath.Trim().Substring(fbd.SelectedPath.Trim().Length-1,1)=="\\")
 				{
-					tb_Export_File.Text=fbd.SelectedPath;
+					tb_Export_File.Text=fbd.SelectedPath+database+".sql";
 				}
 				else
 				{
-					tb_Export_File.Text=fbd.SelectedPath+"\\";
+					tb_Export_File.Text=fbd.SelectedPath+"\\"+database+".sql";
 				}
 			}
 			

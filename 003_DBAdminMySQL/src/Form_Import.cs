@@ -440,9 +440,15 @@ namespace DBAdmin_MySQL
                 // Only the exact empty placeholders are filled in. The password item shows a fixed
                 // mask, and its real value stays in newpwd.
                 if (clb_Import.Items[i].ToString() == "--host=")
+                {
                     clb_Import.Items[i] = "--host=" + server;
+                    clb_Import.SetItemChecked(i, true);
+                }
                 if (clb_Import.Items[i].ToString() == "--user=")
+                {
                     clb_Import.Items[i] = "--user=" + user;
+                    clb_Import.SetItemChecked(i, true);
+                }
                 if (clb_Import.Items[i].ToString() == "--password=")
                     clb_Import.Items[i] = "--password=********";
             }
@@ -652,6 +658,8 @@ namespace DBAdmin_MySQL
                 newpwd = tb_Value.Text;
                 return;
             }
+            if (strValue.IndexOf("=", 0, strValue.Length) == -1)
+                return;
             // Keeps the option up to the first '=' and appends the box text. For example
             // "--host=db1" with "db2" typed becomes "--host=db2".
             strValue = strValue.Substring(0, strValue.IndexOf("=", 0, strValue.Length) + 1);

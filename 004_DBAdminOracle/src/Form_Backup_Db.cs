@@ -875,6 +875,7 @@ namespace DBAdmin_Oracle
 			this.bt_OK.Size = new System.Drawing.Size(64, 22);
 			this.bt_OK.TabIndex = 16;
 			this.bt_OK.Text = "确 定";
+			this.bt_OK.Click += new System.EventHandler(this.bt_OK_Click);
 			// 
 			// Form_Backup_Db
 			// 
@@ -1230,9 +1231,9 @@ namespace DBAdmin_Oracle
 
 		private void bt_Open_File_Click(object sender, System.EventArgs e)
 		{
-			// The child dialog uses the same connection details and writes its result into
-			// tb_Backup_File.
-			Form_Backup_DbFile form_backup_db_file = new Form_Backup_DbFile(driver,connection,database,user,tb_Backup_File);
+			// The child dialog uses the same connection details, lists the files of the chosen
+			// database and writes its result into tb_Backup_File.
+			Form_Backup_DbFile form_backup_db_file = new Form_Backup_DbFile(driver,connection,this.cbb_Db_Name.Text,user,tb_Backup_File);
 			form_backup_db_file.ShowDialog(this);
 		}
 
@@ -1313,10 +1314,81 @@ namespace DBAdmin_Oracle
 			}
 		}
 
+		/// <summary>
+		/// Runs BACKUP DATABASE/LOG as the two pages describe, then RESTORE VERIFYONLY when
+		/// verification is asked for; all values go as parameters.
+		/// </summary>
+		private void bt_OK_Click(object sender, System.EventArgs e)
+		{
+			System.Collections.ArrayList values = new System.Collections.ArrayList();
+			values.Add(this.cbb_Db_Name.Text);
+			string sql = this.rb_Trans_Log.Checked ? "BACKUP LOG ?" : "BACKUP DATABASE ?";
+			if(this.rb_File.Checked)
+			{
+				foreach(string file in this.tb_Backup_File.Text.Split(','))
+				{
+					sql = sql + (values.Count == 1 ? " FILE = ?" : ", FILE = ?");
+					values.Add(file.Trim());
+				}
+			}
+			string devices = "";
+			System.Collections.ArrayList paths = new System.Collections.ArrayList();
+			foreach(ListViewItem item in this.lv_Backup_Aim.Items)
+			{
+				devices = devices + (devices == "" ? "" : ", ") + (this.rb_Tape.Checked ? "TAPE = ?" : "DISK = ?");
+				paths.Add(item.Text);
+			}
+			sql = sql + " TO " + devices + " WITH " + (this.rb_Cover.Checked ? "INIT" : "NOINIT") + ", NAME = ?, DESCRIPTION = ?";
+			values.AddRange(paths);
+			values.Add(this.tb_Backup_Name.Text);
+			values.Add(this.tb_Backup_Desc.Text);
+			if(this.rb_Db_Difference.Checked)
+				sql = sql + ", DIFFERENTIAL";
+			if(this.rb_Trans_Log.Checked && !this.cb_Truncate_Log.Checked)
+				sql = sql + ", NO_TRUNCATE";
+			if(this.rb_Cover.Checked && this.cb_Media_Initial.Checked)
+			{
+				sql = sql + ", FORMAT, MEDIANAME = ?, MEDIADESCRIPTION = ?";
+				values.Add(this.tb_Media_Name2.Text);
+				values.Add(this.tb_Media_Desc.Text);
+			}
+			else if(this.cb_Check_Media.Checked)
+			{
+				sql = sql + ", NOSKIP";
+				if(this.tb_Media_Name1.Text != "")
+				{
+					sql = sql + ", MEDIANAME = ?";
+					values.Add(this.tb_Media_Name1.Text);
+				}
+			}
+			else
+				sql = sql + ", SKIP";
+			if(this.rb_Cover.Checked && this.cb_Laster.Checked)
+			{
+				sql = sql + (this.rb_Days_Later.Checked ? ", RETAINDAYS = ?" : ", EXPIREDATE = ?");
+				values.Add(this.rb_Days_Later.Checked ? (object)(int)this.nud_Days_Later.Value : this.dtp_Date_Later.Value.Date);
+			}
+			if(this.rb_Tape.Checked)
+				sql = sql + (this.cb_Tape_Quit.Checked ? ", UNLOAD" : ", NOUNLOAD");
+			try
+			{
+				this.forminit.Sql_Exec_Para(driver,connection,database,user,sql,values.ToArray());
+				if(this.cb_Validate.Checked)
+					this.forminit.Sql_Exec_Para(driver,connection,database,user,"RESTORE VERIFYONLY FROM " + devices,paths.ToArray());
+				MessageBox.Show("数据库 " + this.cbb_Db_Name.Text + " 备份成功！","",MessageBoxButtons.OK,MessageBoxIcon.Information);
+				this.Close();
+			}
+			catch(Exception ex)
+			{
+				MessageBox.Show(ex.Message.ToString());
+			}
+		}
+
 		private void bt_Attemper_Set_Click(object sender, System.EventArgs e)
 		{
 			Form_Backup_Db_Attemper form_backup_db_attemper = new Form_Backup_Db_Attemper();
-			form_backup_db_attemper.ShowDialog(this);
+			if(form_backup_db_attemper.ShowDialog(this) == DialogResult.OK)
+				this.tb_Attemper.Text = form_backup_db_attemper.AttemperText;
 		}
 	}
 }

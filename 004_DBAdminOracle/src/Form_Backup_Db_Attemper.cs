@@ -43,6 +43,15 @@ namespace DBAdmin_Oracle
         /// </summary>
         private string attemper_set = "";
 
+        private string attemperText = "";
+        /// <summary>
+        /// The schedule chosen by OK, as the backup dialog shows it.
+        /// </summary>
+        public string AttemperText
+        {
+            get { return attemperText; }
+        }
+
 		public Form_Backup_Db_Attemper()
 		{
 			//
@@ -456,7 +465,8 @@ namespace DBAdmin_Oracle
         {
             Form_Backup_Db_DateSet dateset = new Form_Backup_Db_DateSet();
             // Modal with this form as owner, so the schedule dialog stays blocked until it closes.
-            dateset.ShowDialog(this);
+            if (dateset.ShowDialog(this) == DialogResult.OK)
+                this.rtb_Attemper.Text = dateset.AttemperText;
         }
 
         /// <summary>
@@ -464,7 +474,15 @@ namespace DBAdmin_Oracle
         /// </summary>
         private void bt_OK_Click(object sender, System.EventArgs e)
         {
-
+            if (this.rb_Repeat.Checked)
+                attemperText = this.rtb_Attemper.Text;
+            else if (this.rb_One.Checked)
+                attemperText = "在 " + this.dtp_One.Value.ToString("yyyy-M-d") + " 的 " + this.nud_Hour.Value + ":" + this.nud_Minute.Value.ToString("00") + ":" + this.nud_Second.Value.ToString("00") + " 发生";
+            else if (this.rb_CPU.Checked)
+                attemperText = this.rb_CPU.Text;
+            else
+                attemperText = this.rb_Agent.Text;
+            this.DialogResult = DialogResult.OK;
         }
 	}
 }

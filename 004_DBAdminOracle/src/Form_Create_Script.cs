@@ -88,6 +88,9 @@ namespace DBAdmin_Oracle
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			// blank placeholder images: the art is missing
+			for(int i = 0; i < 8; i++)
+				il_Obj_Image.Images.Add(new Bitmap(16, 16));
 
 			forminit = new SQL_Form_Init();
 			this.driver = driver;
@@ -126,15 +129,15 @@ namespace DBAdmin_Oracle
 			{
 				cb_View.Checked = true;           //所有视图
 			}
-			else if(objtype == "5")
+			else if(objtype == "11")
 			{
 				cb_Proc.Checked = true;           //所有存储过程
 			}
-			else if(objtype == "6")
+			else if(objtype == "12")
 			{
 				cb_Func.Checked = true;           //所有自定义函数
 			}
-			else if(objtype == "7")
+			else if(objtype == "13")
 			{
 				cb_Trigger.Checked = true;           //所有触发器
 			}
@@ -150,10 +153,10 @@ namespace DBAdmin_Oracle
 			{
 				cb_Default.Checked = true;           //所有默认值
 			}
-			else if((pobjtype != "8") && (pobjtype != "9"))
+			else if((pobjtype != "14") && (pobjtype != "15"))
 			{
 				// Any other code adds the caller's items directly to the selected list, unless
-				// pobjtype is 8 or 9.
+				// pobjtype is 14 or 15 (users, roles).
 				foreach(ListViewItem v_item in list)
 				{
 					lv_Selected.Items.Add(v_item);
@@ -507,6 +510,7 @@ namespace DBAdmin_Oracle
 			this.cb_Trigger.Size = new System.Drawing.Size(128, 24);
 			this.cb_Trigger.TabIndex = 9;
 			this.cb_Trigger.Text = "选择全部触发器";
+			this.cb_Trigger.CheckedChanged += new System.EventHandler(this.cb_ObjList_CheckedChanged);
 			// 
 			// cb_Func
 			// 

@@ -351,8 +351,8 @@ namespace DBAdmin_Oracle
                 // not killed.
                 foreach(DataRow dRow in process.Rows)
                 {
-                    // Adds one KILL per spid in process, in row order, each followed by "\rGO".
-                    Wg_Kill = Wg_Kill + "KILL " + dRow[0] + "\rGO";
+                    // Adds one KILL per spid in process, in row order, each its own batch ended by a GO line.
+                    Wg_Kill = Wg_Kill + "KILL " + dRow[0] + "\rGO\r";
                 }
                 try
                 {

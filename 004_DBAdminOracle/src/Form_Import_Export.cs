@@ -142,8 +142,8 @@ namespace DBAdmin_Oracle
 		/// </summary>
 		public State[] StatesFrom = new State[]
 			{
-				new State("OLEDB_ORACLE"," Microsoft OLE DB Provider for SQL Server"),
-				new State("ODBC_ORACLE"," Microsoft ODBC for SQL Server"),
+				new State("OLEDB_SQL"," Microsoft OLE DB Provider for SQL Server"),
+				new State("ODBC_SQL"," Microsoft ODBC for SQL Server"),
 				new State("OLEDB_OLAP"," Microsoft OLE DB Provider for OLAP Services"),
 				new State("OLEDB_ORACLE"," Microsoft OLE DB Provider for Oracle"),
 				new State("ODBC_ORACLE"," Microsoft ODBC for Oracle"),
@@ -173,8 +173,8 @@ namespace DBAdmin_Oracle
 		/// </summary>
 		public State[] StatesTo = new State[]
 			{
-				new State("OLEDB_ORACLE"," Microsoft OLE DB Provider for SQL Server"),
-				new State("ODBC_ORACLE"," Microsoft ODBC for SQL Server"),
+				new State("OLEDB_SQL"," Microsoft OLE DB Provider for SQL Server"),
+				new State("ODBC_SQL"," Microsoft ODBC for SQL Server"),
 				new State("OLEDB_OLAP"," Microsoft OLE DB Provider for OLAP Services"),
 				new State("OLEDB_ORACLE"," Microsoft OLE DB Provider for Oracle"),
 				new State("ODBC_ORACLE"," Microsoft ODBC for Oracle"),
@@ -208,6 +208,11 @@ namespace DBAdmin_Oracle
 			// Windows 窗体设计器支持所必需的
 			//
 			InitializeComponent();
+			// blank placeholder images: the art is missing
+			for(int i = 0; i < 8; i++)
+			{
+				this.il_Import_Export.Images.Add(new System.Drawing.Bitmap(16, 16));
+			}
 			forminit = new SQL_Form_Init();
 			this.driver = driver;
 			this.connection = connection;

@@ -430,6 +430,7 @@ namespace DBAdmin_Oracle
 				{
 					forminit.Sql_Exec(driver,connection, database,loguser,sql);
 					// Stays enabled on failure so the user can retry.
+					bt_Commit.Tag="0";
 					bt_Commit.Enabled=false;
 				}
 				catch(Exception ex)
@@ -449,7 +450,7 @@ namespace DBAdmin_Oracle
 
 		private void Priv_ChckedChanged(object sender, System.EventArgs e)
 		{
-			// Tag "1" means a change was seen, so only the first change after Load enables Apply.
+			// Tag "1" means a change was seen, so only the first change after Load or Apply enables Apply.
 			if(bt_Commit.Tag.ToString()=="0")
 			{
 				bt_Commit.Tag="1";

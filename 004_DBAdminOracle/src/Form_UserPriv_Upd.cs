@@ -512,6 +512,7 @@ namespace DBAdmin_Oracle
 					forminit.Sql_Exec(driver,connection,database,loguser,sql);
 					// The grid row changes only after Sql_Exec returns without throwing. Columns 3
 					// to 7 hold select, insert, update, delete and exec, in that order.
+					bt_Commit.Tag="0";
 					bt_Commit.Enabled=false;
 					((DataTable)privgrid.DataSource).Rows[privgrid.CurrentRowIndex][3]=cb_Select.Checked;
 					((DataTable)privgrid.DataSource).Rows[privgrid.CurrentRowIndex][4]=cb_Insert.Checked;
@@ -537,8 +538,7 @@ namespace DBAdmin_Oracle
 
 		private void Priv_ChckedChanged(object sender, System.EventArgs e)
 		{
-			// Tag makes only the first change after loading enable Apply. Tag is never reset after
-			// a commit, so later changes leave Apply disabled.
+			// Tag makes only the first change after loading or after an Apply enable Apply.
 			if (bt_Commit.Tag.ToString()=="0")
 			{
 				bt_Commit.Tag="1";

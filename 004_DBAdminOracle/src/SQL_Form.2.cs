@@ -628,6 +628,7 @@ namespace DBAdmin_Oracle
 			// 
 			this.mi_ETL.Index = 1;
 			this.mi_ETL.Text = "数据迁移器 (&T)";
+			this.mi_ETL.Click += new System.EventHandler(this.mi_ETL_Click);
 			// 
 			// mi_Create_Script
 			// 
@@ -2642,11 +2643,13 @@ namespace DBAdmin_Oracle
 			// 
 			this.mi_Obj_Pack.Index = 8;
 			this.mi_Obj_Pack.Text = "包规范 (&K)";
+			this.mi_Obj_Pack.Click += new System.EventHandler(this.Object_Right_Click);
 			// 
 			// mi_Obj_PackBody
 			// 
 			this.mi_Obj_PackBody.Index = 9;
 			this.mi_Obj_PackBody.Text = "包体 (&B)";
+			this.mi_Obj_PackBody.Click += new System.EventHandler(this.Object_Right_Click);
 			// 
 			// mi_Obj_Proc
 			// 
@@ -2692,11 +2695,13 @@ namespace DBAdmin_Oracle
 			// 
 			this.mi_Obj_Profile.Index = 17;
 			this.mi_Obj_Profile.Text = "概要 (&L)";
+			this.mi_Obj_Profile.Click += new System.EventHandler(this.Object_Right_Click);
 			// 
 			// mi_Obj_Dblink
 			// 
 			this.mi_Obj_Dblink.Index = 18;
 			this.mi_Obj_Dblink.Text = "数据库链接 (&D)";
+			this.mi_Obj_Dblink.Click += new System.EventHandler(this.Object_Right_Click);
 			// 
 			// mi_Obj_Task
 			// 

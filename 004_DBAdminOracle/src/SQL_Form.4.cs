@@ -361,13 +361,13 @@ namespace DBAdmin_Oracle
 			bool Update=false;
 			bool Delete=false;
 			
-			// The table or view name goes into ownValue or usrObjName by the parent's Tag. For any
+			// The user or role name goes into ownValue or usrObjName by the parent's Tag. For any
 			// other Tag, both stay empty.
-			if(tv_Object.SelectedNode.Parent.Tag.ToString()=="8")//表
+			if(tv_Object.SelectedNode.Parent.Tag.ToString()=="14")//用户
 			{				
 				ownValue=tv_Object.SelectedNode.Text.ToString();
 			}
-			else if(tv_Object.SelectedNode.Parent.Tag.ToString()=="9")//视图
+			else if(tv_Object.SelectedNode.Parent.Tag.ToString()=="15")//角色
 			{
 				usrObjName =tv_Object.SelectedNode.Text.ToString();
 			}
@@ -399,11 +399,11 @@ namespace DBAdmin_Oracle
 			bool Grantable=false;
 			bool Select=false;
 
-			if(tv_Object.SelectedNode.Parent.Tag.ToString()=="8")//表
+			if(tv_Object.SelectedNode.Parent.Tag.ToString()=="14")//用户
 			{				
 				ownValue=tv_Object.SelectedNode.Text.ToString();
 			}
-			else if(tv_Object.SelectedNode.Parent.Tag.ToString()=="9")//视图
+			else if(tv_Object.SelectedNode.Parent.Tag.ToString()=="15")//角色
 			{
 				usrObjName =tv_Object.SelectedNode.Text.ToString();
 			}

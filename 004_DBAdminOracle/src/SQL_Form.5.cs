@@ -97,13 +97,13 @@ namespace DBAdmin_Oracle
 					else if(tv_Object.SelectedNode.Parent.Tag.ToString()=="5")
 						mi_Create_Index.PerformClick();
 					else if(tv_Object.SelectedNode.Tag.ToString()=="6")
-						mi_Create_Sequence.PerformClick();
+						mi_Create_Synonym.PerformClick();
 					else if(tv_Object.SelectedNode.Parent.Tag.ToString()=="6")
-						mi_Create_Sequence.PerformClick();
+						mi_Create_Synonym.PerformClick();
 					else if(tv_Object.SelectedNode.Tag.ToString()=="7")
-						mi_Create_Synonym.PerformClick();
+						mi_Create_Sequence.PerformClick();
 					else if(tv_Object.SelectedNode.Parent.Tag.ToString()=="7")
-						mi_Create_Synonym.PerformClick();
+						mi_Create_Sequence.PerformClick();
 					else if(tv_Object.SelectedNode.Tag.ToString()=="8")
 						mi_Create_Cluster.PerformClick();
 					else if(tv_Object.SelectedNode.Parent.Tag.ToString()=="8")
@@ -256,11 +256,11 @@ namespace DBAdmin_Oracle
 						LvItem.ImageIndex = 0;
 					else if(Obj_Project=="4")
 						LvItem.ImageIndex = 1;
-					else if(Obj_Project=="5")
+					else if(Obj_Project=="11")
 						LvItem.ImageIndex = 2;
-					else if(Obj_Project=="6")
+					else if(Obj_Project=="12")
 						LvItem.ImageIndex = 3;
-					else if(Obj_Project=="7")
+					else if(Obj_Project=="13")
 						LvItem.ImageIndex = 4;
 					else if(Obj_Project=="12")
 						LvItem.ImageIndex = 5;
@@ -277,7 +277,7 @@ namespace DBAdmin_Oracle
 			}
 			else if(sender == mi_Obj_Rename)
 			{
-				string parentTag = tv_Object.SelectedNode.Parent.Tag.ToString();
+				string parentTag = tv_Object.SelectedNode.Parent == null ? "" : tv_Object.SelectedNode.Parent.Tag.ToString();
 				// Rename is offered only for objects under categories "3" to "13".
 				if(tv_Object.SelectedNode.Tag.ToString() != "0" && (parentTag == "3" || parentTag == "4" || parentTag == "5" || parentTag == "6" || parentTag == "7" || parentTag == "8" || parentTag == "9" || parentTag == "10" || parentTag == "11" || parentTag == "12" || parentTag == "13"))
 				{
@@ -307,9 +307,9 @@ namespace DBAdmin_Oracle
 							// Image index 6 or 18 tells a private entry from a public one. Any
 							// other index leaves sql empty.
 							if(tv_Object.SelectedNode.ImageIndex == 6)
-                                sql = "drop synonym '" + tv_Object.SelectedNode.Text.Replace("'", "''") + "'";
+                                sql = "drop synonym " + tv_Object.SelectedNode.Text;
 							else if(tv_Object.SelectedNode.ImageIndex == 18)
-								sql = "drop public synonym '" + tv_Object.SelectedNode.Text.Replace("'", "''") + "'";
+								sql = "drop public synonym " + tv_Object.SelectedNode.Text;
 						}
 						else if(tv_Object.SelectedNode.Parent.Tag.ToString() == "7")
 							sql = "drop sequence " + tv_Object.SelectedNode.Text; 
@@ -342,9 +342,9 @@ namespace DBAdmin_Oracle
 							sql = "drop profile " + tv_Object.SelectedNode.Text;
 						else if(tv_Object.SelectedNode.Parent.Tag.ToString() == "17")
 							if(tv_Object.SelectedNode.ImageIndex == 17)
-                                sql = "drop database link '" + tv_Object.SelectedNode.Text.Replace("'", "''") + "'";
+                                sql = "drop database link " + tv_Object.SelectedNode.Text;
 							else if(tv_Object.SelectedNode.ImageIndex == 18)
-								sql = "drop public database link '" + tv_Object.SelectedNode.Text.Replace("'", "''") + "'";
+								sql = "drop public database link " + tv_Object.SelectedNode.Text;
 						// The tree node is removed only after Sql_Exec returns. If it throws, the
 						// node stays and the error text is shown.
 						try

@@ -379,6 +379,10 @@ namespace DBAdmin_Oracle
 			// Windows 窗体设计器支持所必需的
 			//
 			InitializeComponent();
+			// blank placeholder images: the art is missing
+			foreach(ImageList list in new ImageList[]{Obj_image, il_ToolbarImage, il_Main})
+				while(list.Images.Count < 19)
+					list.Images.Add(new Bitmap(16, 16));
 			// Both adapters are created here without a command. A select command has to be set on
 			// them before any Fill.
 			oledbadapter = new System.Data.OleDb.OleDbDataAdapter();

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using CommonLib;
 using Xunit;
 
@@ -68,6 +72,74 @@ namespace DBAdmin.Tests
 				File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
 			foreach (string dir in Directory.GetDirectories(from))
 				CopyDirectory(dir, Path.Combine(to, Path.GetFileName(dir)));
+		}
+	}
+
+	/// <summary>The forms' private members by reflection, and the modal forms a handler opens answered.</summary>
+	public static class Ui
+	{
+		private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+		public static T Field<T>(object target, string name)
+		{
+			return (T)target.GetType().GetField(name, Members).GetValue(target);
+		}
+
+		/// <summary>Invokes target's handler with sender and e (EventArgs.Empty if not given).</summary>
+		public static void Call(object target, string handler, object sender = null, EventArgs e = null)
+		{
+			target.GetType().GetMethod(handler, Members).Invoke(target, new object[] { sender, e ?? EventArgs.Empty });
+		}
+
+		/// <summary>
+		/// Runs handler; each modal form it opens, message boxes included, goes once to answer and is
+		/// closed if still open afterwards (or if there is no answer). Returns the message boxes' texts;
+		/// an exception of an answer is thrown again.
+		/// </summary>
+		public static List<string> Modal(Action handler, Action<Form> answer = null)
+		{
+			List<string> messages = new List<string>();
+			HashSet<Form> seen = new HashSet<Form>();
+			HashSet<Form> done = new HashSet<Form>();
+			Exception error = null;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+					{
+						if (!form.Modal || !form.Visible)
+							continue;
+						if (seen.Add(form))
+						{
+							FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+							if (text != null)
+								messages.Add((string)text.GetValue(form));
+							if (answer != null)
+								// Posted, so that the timer goes on ticking under a form the answer opens.
+								form.BeginInvoke((MethodInvoker)delegate
+								{
+									try
+									{
+										answer(form);
+									}
+									catch (Exception e)
+									{
+										error = e;
+									}
+									done.Add(form);
+								});
+						}
+						if (answer == null || done.Contains(form))
+							form.Close();
+					}
+				};
+				timer.Start();
+				handler();
+			}
+			if (error != null)
+				throw error;
+			return messages;
 		}
 	}
 }

@@ -240,8 +240,8 @@ namespace CommonLib
 				try
 				{
 					string sql = null;
-					// The port is fixed at 3306; Server supplies only the host.
-					sql = @"Driver={mysql odbc 3.51 driver};Server="+Server+";Port=3306;Option=131072;Database="+Database+";Uid="+User+";Pwd="+Password+";";
+					// The port is fixed at 3306; Server supplies only the host. Option 131072 (safe) + 67108864 lets a command run several statements (ETL load scripts).
+					sql = @"Driver={mysql odbc 3.51 driver};Server="+Server+";Port=3306;Option=67239936;Database="+Database+";Uid="+User+";Pwd="+Password+";";
 					IDbConnection conn = new System.Data.Odbc.OdbcConnection(sql);
 					this.Connection=conn;
 					this.Connection.Open();
@@ -640,7 +640,7 @@ namespace CommonLib
                 cplist.GenerateExecutable = false;
                 cplist.GenerateInMemory = true;
                 cplist.ReferencedAssemblies.Add("System.dll");
-                cplist.ReferencedAssemblies.Add("System.XML.dll");
+                cplist.ReferencedAssemblies.Add("System.Xml.dll");
                 cplist.ReferencedAssemblies.Add("System.Web.Services.dll");
                 cplist.ReferencedAssemblies.Add("System.Data.dll");
                 //编译代理类

@@ -1,0 +1,141 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Xml;
+using DBAdmin_Oracle;
+using Xunit;
+using static DBAdmin.Tests.Ui;
+
+namespace DBAdmin.Tests
+{
+	/// <summary>
+	/// The admin main window as Main starts it on the local MariaDB (its T-SQL catalogue pages need
+	/// SQL Server and are not run here), its favourites and templates, and the data page.
+	/// </summary>
+	public class SqlFormTests : IDisposable
+	{
+		private readonly string cwd = Environment.CurrentDirectory;
+		private readonly SQL_Form form;
+
+		public SqlFormTests()
+		{
+			TestEnv.LayOut();
+			form = Program.CreateForm(new string[] { TestEnv.Driver, TestEnv.Server, TestEnv.Database, TestEnv.User, TestEnv.Password });
+			form.Show();
+			Application.DoEvents();
+		}
+
+		public void Dispose()
+		{
+			form.Dispose();
+			Environment.CurrentDirectory = cwd;
+		}
+
+		private TreeNode Favourite(string tag)
+		{
+			TabControl tabs = Field<TabControl>(form, "tc_Tree");
+			tabs.SelectedTab = Field<TabPage>(form, "tp_Personal");
+			TreeView tree = Field<TreeView>(form, "tv_Personal");
+			foreach (TreeNode node in tree.Nodes[0].Nodes)
+				if (node.Tag.ToString() == tag)
+				{
+					tree.SelectedNode = node;
+					return node;
+				}
+			tree.SelectedNode = tree.Nodes[0];
+			return tree.Nodes[0];
+		}
+
+		private static XmlElement Saved(string type)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.Load("../../../DBAdmin_Oracle/Personal.xml");
+			return (XmlElement)doc.SelectSingleNode("//Node[@type='" + type + "']");
+		}
+
+		[Fact]
+		public void Start_OpensTheWindowOnTheLoginAndClosesItsConnection()
+		{
+			IDbConnection connection = Field<IDbConnection>(form, "connection");
+			TreeNode server = Field<TreeView>(form, "tv_Object").Nodes[0].Nodes[0];
+			Assert.Equal(TestEnv.Server, server.Text);
+			Assert.Equal(TestEnv.Database, server.Nodes[0].Text);
+			// The categories carry lv_Object's numbering, which the create, delete and privilege code reads.
+			ListView categories = Field<ListView>(form, "lv_Object");
+			for (int i = 0; i < categories.Items.Count; i++)
+				Assert.Equal(categories.Items[i].ImageIndex.ToString(), server.Nodes[0].Nodes[i].Tag);
+
+			Assert.Same(Field<TabPage>(form, "tp_Server"), Field<TabControl>(form, "tc_Detail").SelectedTab);
+			connection.Open();
+			form.Close();
+			Assert.Equal(ConnectionState.Closed, connection.State);
+		}
+
+		[Fact]
+		public void Favourites_AddSavesANewEntryUnderTheSelectedNode()
+		{
+			TreeNode parent = Favourite("0.0");
+			Call(form, "Temp_Right_Click", Field<MenuItem>(form, "mi_Xml_Add"));
+			Assert.Equal("新建收藏", parent.Nodes[0].Text);
+			Assert.Equal("0.0.0", parent.Nodes[0].Tag);
+			Assert.Equal("新建收藏", Saved("0.0.0").GetAttribute("name"));
+		}
+
+		[Fact]
+		public void Favourites_RenameSavesTheNewName()
+		{
+			TreeNode node = Favourite("0.0");
+			Field<TreeView>(form, "tv_Personal").LabelEdit = true;
+			node.BeginEdit();
+			Call(form, "tv_Personal_AfterLabelEdit", Field<TreeView>(form, "tv_Personal"), new NodeLabelEditEventArgs(node, "常用查询"));
+			Assert.Equal("常用查询", Saved("0.0").GetAttribute("name"));
+		}
+
+		[Fact]
+		public void Favourites_DeleteRemovesTheEntryFromTreeAndFile()
+		{
+			TreeNode node = Favourite("0.0");
+			Modal(() => Call(form, "Temp_Right_Click", Field<MenuItem>(form, "mi_Xml_Del")), f => f.DialogResult = DialogResult.Yes);
+			Assert.Null(node.TreeView);
+			Assert.Null(Saved("0.0"));
+		}
+
+		[Fact]
+		public void Favourites_SavedContentIsShownWhenTheEntryIsSelectedAgain()
+		{
+			TreeNode node = Favourite("0.0");
+			Field<RichTextBox>(form, "rtb_Personal_Content").Text = "select * from c_items";
+			Modal(() => Call(form, "bt_Save_Click"), f => f.DialogResult = DialogResult.OK);
+			Field<RichTextBox>(form, "rtb_Personal_Content").Text = "";
+			Call(form, "tv_Personal_Select", null, new TreeViewEventArgs(node));
+			Assert.Equal("select * from c_items", Field<RichTextBox>(form, "rtb_Personal_Content").Text);
+		}
+
+		[Fact]
+		public void Templates_FirstVisitBuildsTheTreeAndShowsATemplate()
+		{
+			Field<TabControl>(form, "tc_Tree").SelectedTab = Field<TabPage>(form, "tp_templete");
+			TreeNode template = Field<TreeView>(form, "tv_Temp").Nodes[0].Nodes[0].Nodes[0];
+			Call(form, "tv_Temp_Select", null, new TreeViewEventArgs(template));
+			Assert.StartsWith("create table", Field<RichTextBox>(form, "rtb_TempContent").Text);
+		}
+
+		[Fact]
+		public void DataPage_UpdateWritesTheEditedRowsBack()
+		{
+			TestEnv.Query("drop table if exists c_items");
+			TestEnv.Query("create table c_items (id int primary key, name varchar(20))");
+			TestEnv.Query("insert into c_items values (1, 'old')");
+			TreeNode tables = Field<TreeView>(form, "tv_Object").Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+			TreeNode table = tables.Nodes.Add("c_items");
+			table.Tag = "TABLE";
+			// The table's other pages are T-SQL catalogue queries: their failure message is answered.
+			Modal(() => Field<TreeView>(form, "tv_Object").SelectedNode = table, f => f.DialogResult = DialogResult.OK);
+			DataTable data = Field<DataTable>(form, "dataTable");
+			data.Rows[0]["name"] = "new";
+			Call(form, "tb_Data_ButtonClick", null, new ToolBarButtonClickEventArgs(Field<ToolBarButton>(form, "tbb_Update")));
+			Assert.Equal("new", TestEnv.Query("select name from c_items where id = 1").Rows[0][0]);
+			TestEnv.Query("drop table c_items");
+		}
+	}
+}
