@@ -191,6 +191,15 @@ namespace CommonETL
 
 				}
 
+				// Selecting the first method gives the grid a current row for adding parameters
+				// and for testing.
+				// Mono can select rows only once the grid has a handle; until then the current row is 0.
+				if (((DataTable)this.dg_Method.DataSource).Rows.Count>0 && this.dg_Method.IsHandleCreated)
+				{
+					this.dg_Method.CurrentRowIndex = 0;
+					this.dg_Method.Select(0);
+				}
+
 				this.rtb_Desc.Text = node.SelectSingleNode("desc").InnerText;
 			}
 		}
@@ -1562,14 +1571,6 @@ namespace CommonETL
 
 		private void Form_Acount_Dll_Load(object sender, System.EventArgs e)
 		{
-			// Selecting the first method gives the grid a current row for adding parameters
-			// and for testing; done here, as Mono sets the current row only on a shown grid.
-			if (((DataTable)this.dg_Method.DataSource).Rows.Count>0)
-			{
-				this.dg_Method.CurrentRowIndex = 0;
-				this.dg_Method.Select(0);
-			}
-
 			this.cb_IsNull.SelectedIndex = 0;
 			this.cb_PK.SelectedIndex = 0;
 			this.cb_Unique.SelectedIndex = 0;

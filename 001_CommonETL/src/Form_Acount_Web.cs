@@ -176,6 +176,14 @@ namespace CommonETL
 						ds1.Tables["参数"].Rows.Add(drpara);
 					}
 				}
+				// Selecting the first method gives CurrentRowIndex a valid row, so a parameter can
+				// be added or a test run without clicking first.
+				// Mono can select rows only once the grid has a handle; until then the current row is 0.
+				if(((DataTable)dg_Method.DataSource).Rows.Count >0 && dg_Method.IsHandleCreated)
+				{
+					dg_Method.CurrentRowIndex  = 0;
+					dg_Method.Select(0); 
+				}
 				rtb_Desc.Text = xndataConfig.SelectSingleNode("desc").InnerText;
 			}
 		}
@@ -1322,14 +1330,6 @@ namespace CommonETL
 
 		private void Form_Acount_Web_Load(object sender, System.EventArgs e)
 		{
-			// Selecting the first method gives CurrentRowIndex a valid row, so a parameter can
-			// be added or a test run without clicking first; done here, as Mono sets the current
-			// row only on a shown grid.
-			if(((DataTable)dg_Method.DataSource).Rows.Count >0)
-			{
-				dg_Method.CurrentRowIndex  = 0;
-				dg_Method.Select(0); 
-			}
 			// Index 0 selects "true" for nullable, primary key and unique.
 			this.cb_IsNull.SelectedIndex = 0;
 			this.cb_PK.SelectedIndex = 0;

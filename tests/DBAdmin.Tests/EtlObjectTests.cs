@@ -9,6 +9,7 @@ using System.Xml;
 using CommonETL;
 using CommonLib;
 using Xunit;
+using static DBAdmin.Tests.Ui;
 
 namespace DBAdmin.Tests
 {
@@ -18,7 +19,6 @@ namespace DBAdmin.Tests
 	/// </summary>
 	public class EtlObjectTests : IDisposable
 	{
-		private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 		private readonly string cwd = Environment.CurrentDirectory;
 		private readonly ETL_Form form;
 		private readonly TreeView tree;
@@ -37,43 +37,15 @@ namespace DBAdmin.Tests
 			Environment.CurrentDirectory = cwd;
 		}
 
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, Any).GetValue(owner);
-		}
-
 		private static void Set(object owner, string textBox, string text)
 		{
 			Field<TextBoxBase>(owner, textBox).Text = text;
 		}
 
-		private static void Call(object owner, string handler)
-		{
-			owner.GetType().GetMethod(handler, Any).Invoke(owner, new object[] { null, EventArgs.Empty });
-		}
-
 		/// <summary>Runs action; each message box it opens is answered Yes and its text returned.</summary>
 		private static List<string> Answer(Action action)
 		{
-			List<string> messages = new List<string>();
-			using (Timer timer = new Timer { Interval = 100 })
-			{
-				timer.Tick += delegate
-				{
-					foreach (Form box in new ArrayList(Application.OpenForms))
-					{
-						FieldInfo text = box.GetType().GetField("msgbox_text", Any);
-						if (text != null && box.DialogResult == DialogResult.None)
-						{
-							messages.Add((string)text.GetValue(box));
-							box.DialogResult = DialogResult.Yes;
-						}
-					}
-				};
-				timer.Start();
-				action();
-			}
-			return messages;
+			return Modal(action, box => box.DialogResult = DialogResult.Yes);
 		}
 
 		/// <summary>Selects the tree node at the given path of child indices, as a click does.</summary>
@@ -160,7 +132,8 @@ namespace DBAdmin.Tests
 			Assert.True(Directory.Exists(Utility.InitEtlDirectory() + "\\Job\\d_job"));
 			Assert.Equal("新建", Saved().SelectSingleNode("root/job/jobItem[@name='d_job']/@status").Value);
 
-			Select(1, 0);
+			// A new job has no design file yet, so selecting it reports that (DesignPanel.StartJobDesign).
+			Answer(() => Select(1, 0));
 			Assert.Equal(new[] { "确定要启用作业'd_job'吗？" }, Answer(() => Menu("mi_Job_Start")));
 			Assert.Equal("启用", Saved().SelectSingleNode("root/job/jobItem[@name='d_job']/@status").Value);
 			Assert.Equal(new[] { "此作业处于启用状态，不能直接修改。", "此作业正处于启用状态，不能直接删除。" },
@@ -285,7 +258,7 @@ namespace DBAdmin.Tests
 		[Fact]
 		public void WebTask_WithoutName_LeavesTheUnitUnchanged()
 		{
-			Append("webfunc", "<webfuncItem id='wf1' name='d_web' type='1'><methods><method name='Get' returntype='string' type='0'/></methods></webfuncItem>");
+			Append("webfunc", "<webfuncItem id='wf1' name='d_web' type='1'><methods name='方法' type='0'><method name='Get' returntype='string' type='0'/></methods></webfuncItem>");
 			Shape unit = new Shape(1, "web", 10, 10);
 			using (Form_Web_Task dialog = new Form_Web_Task(unit, new ArrayList { unit }))
 			{

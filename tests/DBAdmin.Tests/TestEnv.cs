@@ -80,9 +80,13 @@ namespace DBAdmin.Tests
 	{
 		private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
+		/// <summary>A field of target's class or of a base class.</summary>
 		public static T Field<T>(object target, string name)
 		{
-			return (T)target.GetType().GetField(name, Members).GetValue(target);
+			Type type = target.GetType();
+			while (type.GetField(name, Members) == null)
+				type = type.BaseType;
+			return (T)type.GetField(name, Members).GetValue(target);
 		}
 
 		/// <summary>Invokes target's handler with sender and e (EventArgs.Empty if not given).</summary>

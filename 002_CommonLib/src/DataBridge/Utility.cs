@@ -545,7 +545,7 @@ namespace CommonLib
 					string sql = null;
 					// Server holds the system DSN name here, not a host.
 					sql = "DSN="+Server+";Uid="+User+";Pwd="+Password+";"; 
-					IDbConnection conn = new System.Data.OleDb.OleDbConnection(sql);
+					IDbConnection conn = new System.Data.Odbc.OdbcConnection(sql);
 					this.Connection=conn;
 					this.Connection.Open();
 					if(this.Connection.State == ConnectionState.Open)
@@ -578,7 +578,7 @@ namespace CommonLib
 					string sql = null; 
 					// Database holds the path of the file DSN.
 					sql = "FILEDSN="+Database+";Uid="+User+";Pwd="+Password+";";
-					IDbConnection conn = new System.Data.OleDb.OleDbConnection(sql);
+					IDbConnection conn = new System.Data.Odbc.OdbcConnection(sql);
 					this.Connection=conn;
 					this.Connection.Open();
 					if(this.Connection.State == ConnectionState.Open)
