@@ -70,25 +70,37 @@ namespace CommonETL
 		}
 
 		/// <summary>
-		/// Runs a query and returns its first result; errors are thrown to the caller.
+		/// A command on the opened connection, with values as its ? parameters in order.
 		/// </summary>
-		public DataTable Sql_Select(string driver, IDbConnection connection, string database, string user, string sql)
+		protected static IDbCommand Command(IDbConnection connection, string sql, object[] values)
 		{
 			IDbCommand command = Open(connection).CreateCommand();
 			command.CommandText = sql;
+			foreach (object value in values)
+			{
+				IDbDataParameter parameter = command.CreateParameter();
+				parameter.Value = value;
+				command.Parameters.Add(parameter);
+			}
+			return command;
+		}
+
+		/// <summary>
+		/// Runs a query (values as ? parameters) and returns its first result; errors are thrown to the caller.
+		/// </summary>
+		public DataTable Sql_Select(string driver, IDbConnection connection, string database, string user, string sql, params object[] values)
+		{
 			DataSet ds = new DataSet();
-			Adapter(command).Fill(ds);
+			Adapter(Command(connection, sql, values)).Fill(ds);
 			return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
 		}
 
 		/// <summary>
-		/// Runs a non-query script; errors are thrown to the caller.
+		/// Runs a non-query script (values as ? parameters); errors are thrown to the caller.
 		/// </summary>
-		public int Sql_Exec(string driver, IDbConnection connection, string database, string user, string sql)
+		public int Sql_Exec(string driver, IDbConnection connection, string database, string user, string sql, params object[] values)
 		{
-			IDbCommand command = Open(connection).CreateCommand();
-			command.CommandText = sql;
-			return command.ExecuteNonQuery();
+			return Command(connection, sql, values).ExecuteNonQuery();
 		}
 
 		/// <summary>

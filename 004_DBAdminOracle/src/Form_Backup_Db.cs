@@ -1372,9 +1372,9 @@ namespace DBAdmin_Oracle
 				sql = sql + (this.cb_Tape_Quit.Checked ? ", UNLOAD" : ", NOUNLOAD");
 			try
 			{
-				this.forminit.Sql_Exec_Para(driver,connection,database,user,sql,values.ToArray());
+				this.forminit.Sql_Exec(driver,connection,database,user,sql,values.ToArray());
 				if(this.cb_Validate.Checked)
-					this.forminit.Sql_Exec_Para(driver,connection,database,user,"RESTORE VERIFYONLY FROM " + devices,paths.ToArray());
+					this.forminit.Sql_Exec(driver,connection,database,user,"RESTORE VERIFYONLY FROM " + devices,paths.ToArray());
 				MessageBox.Show("数据库 " + this.cbb_Db_Name.Text + " 备份成功！","",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				this.Close();
 			}

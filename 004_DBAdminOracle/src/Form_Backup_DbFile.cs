@@ -141,7 +141,7 @@ namespace DBAdmin_Oracle
 			DataTable dt = new DataTable();
 			try
 			{
-				dt = this.forminit.Sql_Select_Para(driver, connection, database, user,
+				dt = this.forminit.Sql_Select(driver, connection, database, user,
 					"select name,filename from master.dbo.sysaltfiles where dbid = db_id(?) and groupid > 0 order by fileid", database);
 			}
 			catch(Exception eDt)

@@ -227,7 +227,7 @@ namespace DBAdmin_Oracle
 		// catalogue query of this login, its values as ? parameters
 		private DataTable Sql_Select(string sql, params object[] values)
 		{
-			return forminit.Sql_Select_Para(driver.setDriver, connection, database.setDatabase, user.setUser, sql, values);
+			return forminit.Sql_Select(driver.setDriver, connection, database.setDatabase, user.setUser, sql, values);
 		}
 
 		/// <summary>

@@ -10,19 +10,11 @@ namespace DBAdmin_Oracle
 		public void Sql_Batch_Exec(string driver, IDbConnection connection, string database, string user, string sql, string mode) { Sql_Batch_Exec_Return(driver, connection, database, user, sql, mode); }
 
 		/// <summary>
-		/// Runs a statement whose values are given as ? parameters; errors are thrown to the caller.
-		/// </summary>
-		public void Sql_Exec_Para(string driver, IDbConnection connection, string database, string user, string sql, params object[] values)
-		{
-			Command(connection, sql, values).ExecuteNonQuery();
-		}
-
-		/// <summary>
 		/// Objects of the quoted sysobjects.xtype codes (e.g. 'P','RF','X'): name, owner, 系统/用户.
 		/// </summary>
 		public DataTable ShowObjList(string driver, IDbConnection connection, string objType, string user)
 		{
-			return Sql_Select_Para(driver, connection, null, user, "select o.name as name,user_name(o.uid) as owner," +
+			return Sql_Select(driver, connection, null, user, "select o.name as name,user_name(o.uid) as owner," +
 				"(case when objectproperty(o.id,'IsMSShipped') = 1 then N'系统' else N'用户' end) as type " +
 				" from sysobjects o where o.xtype in (" + objType + ") and objectproperty(o.id,'IsDefaultCnst') = 0 order by o.name");
 		}
@@ -32,7 +24,7 @@ namespace DBAdmin_Oracle
 		/// </summary>
 		public DataTable UserType(string driver, IDbConnection connection, string user, string tableName)
 		{
-			DataTable table = Sql_Select_Para(driver, connection, null, user, "select name,user_name(uid) as owner,N'用户' as type from systypes where xusertype > 256 order by name");
+			DataTable table = Sql_Select(driver, connection, null, user, "select name,user_name(uid) as owner,N'用户' as type from systypes where xusertype > 256 order by name");
 			table.TableName = tableName;
 			return table;
 		}
@@ -42,7 +34,7 @@ namespace DBAdmin_Oracle
 		/// </summary>
 		public string TableScript(string driver, IDbConnection connection, string tableName, string user)
 		{
-			DataTable columns = Sql_Select_Para(driver, connection, null, user, "select c.name,t.name as type,c.prec,c.scale,c.isnullable," +
+			DataTable columns = Sql_Select(driver, connection, null, user, "select c.name,t.name as type,c.prec,c.scale,c.isnullable," +
 				"columnproperty(c.id,c.name,'IsIdentity') as isidentity,ident_seed(?) as seed,ident_incr(?) as incr " +
 				" from syscolumns c,systypes t where c.id = object_id(?) and c.xusertype = t.xusertype order by c.colid",
 				tableName, tableName, tableName);
@@ -66,14 +58,14 @@ namespace DBAdmin_Oracle
 			string script = "";
 			if (objType == "'TYPE'")
 			{
-				foreach (DataRow row in Sql_Select_Para(driver, connection, database, user, "select t.name,b.name as type,t.prec,t.scale,t.allownulls from systypes t,systypes b " +
+				foreach (DataRow row in Sql_Select(driver, connection, database, user, "select t.name,b.name as type,t.prec,t.scale,t.allownulls from systypes t,systypes b " +
 					" where t.name = ? and t.xusertype > 256 and b.xusertype = t.xtype", objName).Rows)
 					script = "exec sp_addtype N'" + row["name"].ToString().Replace("'", "''") + "', N'" + TypeText(row["type"].ToString(), row["prec"], row["scale"]) +
 						"', N'" + (Convert.ToBoolean(row["allownulls"]) ? "NULL" : "NOT NULL") + "'";
 			}
 			else
 			{
-				foreach (DataRow row in Sql_Select_Para(driver, connection, database, user, "select c.text from syscomments c,sysobjects o where c.id = o.id and o.id = object_id(?) " +
+				foreach (DataRow row in Sql_Select(driver, connection, database, user, "select c.text from syscomments c,sysobjects o where c.id = o.id and o.id = object_id(?) " +
 					" and o.xtype in (" + objType + ") order by c.colid", objName).Rows)
 					script = script + row[0];
 			}
@@ -85,7 +77,7 @@ namespace DBAdmin_Oracle
 		/// </summary>
 		public string LoginToUser(string driver, IDbConnection connection, string login, string database)
 		{
-			DataTable users = Sql_Select_Para(driver, connection, database, login, "select b.name from master.dbo.syslogins a,sysusers b where a.sid = b.sid and a.name = ?", login);
+			DataTable users = Sql_Select(driver, connection, database, login, "select b.name from master.dbo.syslogins a,sysusers b where a.sid = b.sid and a.name = ?", login);
 			return users.Rows.Count > 0 ? users.Rows[0][0].ToString() : "";
 		}
 
@@ -100,29 +92,6 @@ namespace DBAdmin_Oracle
 				default:
 					return type;
 			}
-		}
-
-		private static IDbCommand Command(IDbConnection connection, string sql, object[] values)
-		{
-			IDbCommand command = Open(connection).CreateCommand();
-			command.CommandText = sql;
-			foreach (object value in values)
-			{
-				IDbDataParameter parameter = command.CreateParameter();
-				parameter.Value = value;
-				command.Parameters.Add(parameter);
-			}
-			return command;
-		}
-
-		/// <summary>
-		/// Runs a query whose values are given as ? parameters; errors are thrown to the caller.
-		/// </summary>
-		public DataTable Sql_Select_Para(string driver, IDbConnection connection, string database, string user, string sql, params object[] values)
-		{
-			DataSet ds = new DataSet();
-			Adapter(Command(connection, sql, values)).Fill(ds);
-			return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
 		}
 	}
 }

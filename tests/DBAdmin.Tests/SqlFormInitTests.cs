@@ -47,8 +47,8 @@ namespace DBAdmin.Tests
 		{
 			using (IDbConnection connection = TestEnv.Connect())
 			{
-				init.Sql_Exec_Para(TestEnv.Driver, connection, TestEnv.Database, TestEnv.User, "insert into a_items values (?, ?)", 7, "O'Brien");
-				DataTable rows = init.Sql_Select_Para(TestEnv.Driver, connection, TestEnv.Database, TestEnv.User, "select id from a_items where name = ?", "O'Brien");
+				init.Sql_Exec(TestEnv.Driver, connection, TestEnv.Database, TestEnv.User, "insert into a_items values (?, ?)", 7, "O'Brien");
+				DataTable rows = init.Sql_Select(TestEnv.Driver, connection, TestEnv.Database, TestEnv.User, "select id from a_items where name = ?", "O'Brien");
 				Assert.Equal(7, Convert.ToInt32(((DataRow)Assert.Single(rows.Rows))[0]));
 			}
 		}
