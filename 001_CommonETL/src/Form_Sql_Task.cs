@@ -14,6 +14,7 @@ namespace CommonETL
 		private Shape shape;
 		private TabPage tp_Sql = new TabPage();
 		private RichTextBox rtb_Sql = new RichTextBox();
+		private XmlNode sql;
 
 		public Form_Sql_Task(Shape shape) : base(shape)
 		{
@@ -26,11 +27,26 @@ namespace CommonETL
 			foreach (XmlNode node in shape.Xmldefine)
 			{
 				if (node.LocalName == "sql")
+				{
+					this.sql = node;
 					this.rtb_Sql.Text = node.Attributes["script"].Value;
+				}
 			}
 			// Runs after Form_Set_Source's handlers, which leave only the source page and set the source.
 			this.Load += new EventHandler(Form_Sql_Task_Load);
 			this.bt_OK.Click += new EventHandler(bt_OK_Click);
+		}
+
+		/// <summary>
+		/// Form_Set_Source's Load reads a rid from every entry of the unit, which the script entry
+		/// has not: it is out of the unit while the source page loads, and back in afterwards.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			shape.Xmldefine.Remove(this.sql);
+			base.OnLoad(e);
+			if (this.sql != null)
+				shape.Xmldefine.Add(this.sql);
 		}
 
 		private void Form_Sql_Task_Load(object sender, EventArgs e)

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -273,21 +274,27 @@ namespace DBAdmin.Tests
 		}
 
 		[Fact]
-		public void SqlTask_Ok_KeepsTheSourceAndTheScriptInTheUnit()
+		public void SqlTask_Ok_KeepsTheSourceAndTheScriptInTheUnit_WhichOpensAgainWithThem()
 		{
 			Append("source", "<sourceItem id='s1' name='d_src' type='1'/>");
 			Shape unit = new Shape(1, "sql", 10, 10);
-			using (Form_Sql_Task dialog = new Form_Sql_Task(unit))
-			{
-				dialog.Show();
-				TreeView sources = Field<TreeView>(dialog, "tv_Source");
-				sources.SelectedNode = sources.Nodes[0].Nodes[0];
-				Field<TabControl>(dialog, "tc_Import_Export").TabPages[1].Controls[0].Text = "select 1";
-				Field<Button>(dialog, "bt_OK").PerformClick();
-			}
-			Assert.Equal(new[] { "source s1", "sql select 1" }, new[] {
-				((XmlNode)unit.Xmldefine[0]).LocalName + " " + ((XmlNode)unit.Xmldefine[0]).Attributes["rid"].Value,
-				((XmlNode)unit.Xmldefine[1]).LocalName + " " + ((XmlNode)unit.Xmldefine[1]).Attributes["script"].Value });
+			// Set up; opened again, shown and changed; opened again and cancelled.
+			string[] buttons = { "bt_OK", "bt_OK", "bt_Cancel" };
+			for (int i = 0; i < buttons.Length; i++)
+				using (Form_Sql_Task dialog = new Form_Sql_Task(unit))
+				{
+					dialog.Show();
+					TreeView sources = Field<TreeView>(dialog, "tv_Source");
+					Control script = Field<TabControl>(dialog, "tc_Import_Export").TabPages[1].Controls[0];
+					if (i == 0)
+						sources.SelectedNode = sources.Nodes[0].Nodes[0];
+					else
+						Assert.Equal("d_src select " + i, sources.SelectedNode.Text + " " + script.Text);
+					script.Text = "select " + (i + 1);
+					Field<Button>(dialog, buttons[i]).PerformClick();
+				}
+			Assert.Equal(new[] { "source s1", "sql select 2" }, unit.Xmldefine.Cast<XmlElement>().Select(entry =>
+				entry.LocalName + " " + (entry.LocalName == "sql" ? entry.GetAttribute("script") : entry.GetAttribute("rid"))));
 		}
 	}
 }
