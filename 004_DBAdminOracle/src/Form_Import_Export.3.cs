@@ -33,13 +33,22 @@ namespace DBAdmin_Oracle
 			this.cbb_To_DataSource.DataSource = this.StatesTo;
 			this.cbb_To_DataSource.DisplayMember = "Driver";
 			this.cbb_To_DataSource.ValueMember = "Type";
-			//当前连接的类型、数据库和用户作为源和目的的初值
-			this.cbb_From_DataSource.SelectedValue = this.driver;
-			this.cbb_To_DataSource.SelectedValue = this.driver;
-			this.tb_From_DataBase.Text = this.database;
-			this.tb_To_DataBase.Text = this.database;
+			//当前连接的类型、数据库和用户作为源和目的的初值；系统/文件DSN的登录对应"DSN"项
+			bool dsn = this.driver == "SYSDSN" || this.driver == "FILEDSN";
+			this.cbb_From_DataSource.SelectedValue = dsn ? "DSN" : this.driver;
+			this.cbb_To_DataSource.SelectedValue = dsn ? "DSN" : this.driver;
+			this.rb_From_File.Checked = this.driver == "FILEDSN";
+			this.rb_To_File.Checked = this.driver == "FILEDSN";
+			this.tb_From_DataBase.Text = this.driver == "SYSDSN" ? "" : this.database;
+			this.tb_To_DataBase.Text = this.driver == "SYSDSN" ? "" : this.database;
 			this.tb_From_User.Text = this.user;
 			this.tb_To_User.Text = this.user;
+			if(this.driver == "SYSDSN")
+			{
+				//系统DSN名在连接串的DSN=中(文件DSN的登录，其路径即数据库)
+				this.tb_From_Server.Text = new System.Data.Odbc.OdbcConnectionStringBuilder(this.connection.ConnectionString).Dsn;
+				this.tb_To_Server.Text = this.tb_From_Server.Text;
+			}
 
 			DataTable dtselected = new DataTable("selected");
 			dtselected.Columns.Add("表");
@@ -54,6 +63,8 @@ namespace DBAdmin_Oracle
 
 		private void ShowPage(TabPage page)
 		{
+			//焦点先离开当前页：页上按钮有焦点时，Mono移除该页会把焦点移入已清空的TabControl
+			this.bt_Next.Focus();
 			this.tc_Import_Export.TabPages.Clear();
 			this.tc_Import_Export.TabPages.Add(page);
 			this.bt_Pre.Enabled = this.pages.Count > 0;

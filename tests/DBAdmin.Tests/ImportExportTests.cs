@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Odbc;
 using System.Windows.Forms;
 using DBAdmin_Oracle;
 using Xunit;
@@ -98,7 +99,10 @@ namespace DBAdmin.Tests
 			Field<RadioButton>(form, "rb_Type_Sql").Checked = true;
 			Call(form, "bt_Next_Click");
 			Assert.Equal("tp_Sql", Page());
-			Call(form, "bt_Create_Sql_Click");
+			// pressed as a user does: the button on the page being left has the focus
+			Button create = Field<Button>(form, "bt_Create_Sql");
+			Assert.True(create.Focus());
+			create.PerformClick();
 			Assert.Equal("tp_Sql_Create", Page());
 
 			TreeView tree = Field<TreeView>(form, "tv_Optional");
@@ -140,6 +144,13 @@ namespace DBAdmin.Tests
 			Assert.Single(messages);
 			Assert.Contains("Access denied", messages[0]);
 			Assert.Equal("tp_From", Page());
+
+			// a system-DSN login starts on the wizard's ODBC data source entry, its system choice and the DSN's name
+			using (Form_Import_Export dsn = new Form_Import_Export("SYSDSN", new OdbcConnection("DSN=dbadmin_dsn;Uid=dbadmin;"), TestEnv.Database, TestEnv.User, "导出"))
+			{
+				dsn.Show();
+				Assert.Equal("DSN True dbadmin_dsn", Field<ComboBox>(dsn, "cbb_From_DataSource").SelectedValue + " " + Field<RadioButton>(dsn, "rb_From_Sys").Checked + " " + Field<TextBox>(dsn, "tb_From_Server").Text);
+			}
 		}
 	}
 }
