@@ -65,6 +65,7 @@ namespace DBAdmin_Oracle
 			this.mi_Create_Seperate4 = new System.Windows.Forms.MenuItem();
 			this.mi_Create_Profile = new System.Windows.Forms.MenuItem();
 			this.mi_Create_Dblink = new System.Windows.Forms.MenuItem();
+			this.mi_Create_Type = new System.Windows.Forms.MenuItem();
 			this.View = new System.Windows.Forms.MenuItem();
 			this.mi_Refresh = new System.Windows.Forms.MenuItem();
 			this.mi_View_Seperate1 = new System.Windows.Forms.MenuItem();
@@ -85,6 +86,7 @@ namespace DBAdmin_Oracle
 			this.mi_DBA_Seperate2 = new System.Windows.Forms.MenuItem();
 			this.mi_DBA_Backup = new System.Windows.Forms.MenuItem();
 			this.mi_DBA_Restore = new System.Windows.Forms.MenuItem();
+			this.mi_DBA_Attach = new System.Windows.Forms.MenuItem();
 			this.menuItem1 = new System.Windows.Forms.MenuItem();
 			this.toolBarButton1 = new System.Windows.Forms.ToolBarButton();
 			this.tabPage1 = new System.Windows.Forms.TabPage();
@@ -461,7 +463,8 @@ namespace DBAdmin_Oracle
 																				   this.mi_Create_Role,
 																				   this.mi_Create_Seperate4,
 																				   this.mi_Create_Profile,
-																				   this.mi_Create_Dblink});
+																				   this.mi_Create_Dblink,
+																				   this.mi_Create_Type});
 			this.Create.MergeType = System.Windows.Forms.MenuMerge.MergeItems;
 			this.Create.Text = "新建";
 			// 
@@ -575,6 +578,12 @@ namespace DBAdmin_Oracle
 			this.mi_Create_Dblink.Text = "数据库链接 (&D)";
 			this.mi_Create_Dblink.Click += new System.EventHandler(this.mi_Create_Dblink_Click);
 			// 
+			// mi_Create_Type
+			// 
+			this.mi_Create_Type.Index = 19;
+			this.mi_Create_Type.Text = "自定义类型 (&T)";
+			this.mi_Create_Type.Click += new System.EventHandler(this.mi_Create_Type_Click);
+			// 
 			// View
 			// 
 			this.View.Index = 3;
@@ -664,7 +673,8 @@ namespace DBAdmin_Oracle
 																				this.mi_DBA_Load,
 																				this.mi_DBA_Seperate2,
 																				this.mi_DBA_Backup,
-																				this.mi_DBA_Restore});
+																				this.mi_DBA_Restore,
+																				this.mi_DBA_Attach});
 			this.DBA.MergeType = System.Windows.Forms.MenuMerge.MergeItems;
 			this.DBA.Text = "库管理";
 			// 
@@ -712,6 +722,12 @@ namespace DBAdmin_Oracle
 			// 
 			this.mi_DBA_Restore.Index = 7;
 			this.mi_DBA_Restore.Text = "恢复数据库 (&R)";
+			// 
+			// mi_DBA_Attach
+			// 
+			this.mi_DBA_Attach.Index = 8;
+			this.mi_DBA_Attach.Text = "附加数据库 (&A)";
+			this.mi_DBA_Attach.Click += new System.EventHandler(this.mi_DBA_Attach_Click);
 			// 
 			// menuItem1
 			// 

@@ -85,6 +85,8 @@ namespace DBAdmin_Oracle
 			this.mi_Create_Profile.MergeOrder=17;
 			Create.MenuItems.Add(this.mi_Create_Dblink);
 			this.mi_Create_Dblink.MergeOrder=18;
+			Create.MenuItems.Add(this.mi_Create_Type);
+			this.mi_Create_Type.MergeOrder=19;
 
 		
 			//查看菜单
@@ -132,6 +134,8 @@ namespace DBAdmin_Oracle
 			this.mi_DBA_Backup.MergeOrder=6;
 			DBA.MenuItems.Add(this.mi_DBA_Restore);
 			this.mi_DBA_Restore.MergeOrder=7;
+			DBA.MenuItems.Add(this.mi_DBA_Attach);
+			this.mi_DBA_Attach.MergeOrder=8;
 
 			
 			this.Menu=mainMenu;

@@ -103,7 +103,7 @@ namespace DBAdmin_Oracle
 					serverTable.Columns.Add("servername");
 					serverTable.Columns.Add("netname");
 					serverTable.Rows.Add(new object[]{server.setServer, server.setServer.Split('\\')[0]});
-					dg_server.DataSource = serverSet;
+					dg_server.SetDataBinding(serverSet, "server");
 					ShowPages(tp_Server);
 				}
 				else if(tag == "1")
@@ -486,6 +486,11 @@ namespace DBAdmin_Oracle
 			mi_Refresh.PerformClick();
 		}
 
+		private void mi_Create_Type_Click(object sender, System.EventArgs e)
+		{
+			new Form_Add_Type(driver.setDriver, connection, database.setDatabase, user.setUser, mi_Refresh).ShowDialog(this);
+		}
+
 		// The other kinds have no create dialog: they are written in the code editor.
 		private void mi_Create_View_Click(object sender, System.EventArgs e) { mi_SQL_Select.PerformClick(); }
 		private void mi_Create_Index_Click(object sender, System.EventArgs e) { mi_SQL_Select.PerformClick(); }
@@ -561,6 +566,11 @@ namespace DBAdmin_Oracle
 		private void mi_DBA_Detach_Click(object sender, System.EventArgs e)
 		{
 			new Form_Detach_Db(driver.setDriver, connection, database.setDatabase, user.setUser).ShowDialog(this);
+		}
+
+		private void mi_DBA_Attach_Click(object sender, System.EventArgs e)
+		{
+			new Form_Attach_Db(driver.setDriver, connection, database.setDatabase, user.setUser).ShowDialog(this);
 		}
 
 		private void mi_DBA_Backup_Click(object sender, System.EventArgs e)

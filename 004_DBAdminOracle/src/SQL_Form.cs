@@ -312,6 +312,8 @@ namespace DBAdmin_Oracle
 		private System.Windows.Forms.MenuItem mi_Obj_Dblink;
 		private System.Windows.Forms.MenuItem mi_Obj_Load;
 		private System.Windows.Forms.MenuItem mi_DBA_Load;
+		private System.Windows.Forms.MenuItem mi_DBA_Attach;
+		private System.Windows.Forms.MenuItem mi_Create_Type;
 		private System.Windows.Forms.ToolBarButton tbb_Load;
 		private Label content;
 		

@@ -66,9 +66,26 @@ namespace DBAdmin.Tests
 				Assert.Equal(categories.Items[i].ImageIndex.ToString(), server.Nodes[0].Nodes[i].Tag);
 
 			Assert.Same(Field<TabPage>(form, "tp_Server"), Field<TabControl>(form, "tc_Detail").SelectedTab);
+			// Back to the root after another node (簇: an empty list, no query), the grid shows the server row again.
+			TreeView tree = Field<TreeView>(form, "tv_Object");
+			tree.SelectedNode = server.Nodes[0].Nodes[5];
+			tree.SelectedNode = tree.Nodes[0];
+			DataGrid grid = Field<DataGrid>(form, "dg_server");
+			Assert.Equal(TestEnv.Server, (grid.BindingContext[grid.DataSource, grid.DataMember].Current as DataRowView)?["servername"]);
 			connection.Open();
 			form.Close();
 			Assert.Equal(ConnectionState.Closed, connection.State);
+		}
+
+		[Fact]
+		public void Menus_AttachAndTypeReachTheirDialogs()
+		{
+			Form opened = null;
+			Modal(() => Field<MenuItem>(form, "mi_DBA_Attach").PerformClick(), f => opened = f);
+			Assert.IsType<Form_Attach_Db>(opened);
+			// Form_Add_Type's Load reads the T-SQL catalogue and fails here; Mono then disposes the dialog it was showing.
+			ObjectDisposedException shown = Assert.Throws<ObjectDisposedException>(() => Field<MenuItem>(form, "mi_Create_Type").PerformClick());
+			Assert.Equal(typeof(Form_Add_Type).FullName, shown.ObjectName);
 		}
 
 		[Fact]
