@@ -152,6 +152,10 @@ namespace CommonETL
 
 			dg_Method.DataSource = ds1.Tables["方法"];
 			dg_Para.DataSource = ds1.Tables["参数"];
+			// Under Mono a read-only grid whose list allows new rows ends the program when it gets
+			// the focus while empty.
+			ds1.Tables["方法"].DefaultView.AllowNew = false;
+			ds1.Tables["参数"].DefaultView.AllowNew = false;
 
 			// In update mode the item is found by the text of the selected tree node, which must
 			// equal its name attribute.
@@ -1037,7 +1041,11 @@ namespace CommonETL
 			DataRow item = this.ds1.Tables["方法"].NewRow();
 			item[0]=this.tb_Method_Name.Text.Trim().ToString();
 			item[1]=this.cbb_Return_Type.Text.ToString();
+			// Under Mono a read-only grid does not show a first row added to its bound list and
+			// no longer moves its current cell, so the row is added while the grid is unbound.
+			this.dg_Method.DataSource = null;
 			this.ds1.Tables["方法"].Rows.Add(item);
+			this.dg_Method.DataSource = this.ds1.Tables["方法"];
 			this.dg_Method.Refresh();
 		}
 
@@ -1082,7 +1090,11 @@ namespace CommonETL
 				item[0]=this.ds1.Tables["方法"].Rows[this.dg_Method.CurrentRowIndex]["方法名"].ToString();
 				item[1]=this.tb_Para_Name.Text.Trim().ToString();
 				item[2]=this.cbb_Para_Type.Text.ToString();
+				// Added while the grid is unbound, as in bt_Web_Add_Method_Click.
+				object paras = this.dg_Para.DataSource;
+				this.dg_Para.DataSource = null;
 				this.ds1.Tables["参数"].Rows.Add(item);
+				this.dg_Para.DataSource = paras;
 			}
 			else
 			{
@@ -1122,6 +1134,7 @@ namespace CommonETL
 				||(this.dg_Method.HitTest(e.X,e.Y).Type == System.Windows.Forms.DataGrid.HitTestType.Cell))
 			{
 				DataView dv = new DataView(this.ds1.Tables["参数"]);
+				dv.AllowNew = false;
 				// The method name goes inside a quoted filter literal, so each single quote is
 				// doubled. A method named it's gives the filter 方法名 = 'it''s'.
 				dv.RowFilter = "方法名 = '"+this.ds1.Tables["方法"].Rows[this.dg_Method.CurrentRowIndex]["方法名"].ToString().Replace("'","''")+"'";

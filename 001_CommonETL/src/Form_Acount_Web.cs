@@ -144,6 +144,10 @@ namespace CommonETL
 
 			dg_Method.DataSource = ds1.Tables["方法"];
 			dg_Para.DataSource = ds1.Tables["参数"];
+			// Under Mono a read-only grid whose list allows new rows ends the program when it gets
+			// the focus while empty.
+			ds1.Tables["方法"].DefaultView.AllowNew = false;
+			ds1.Tables["参数"].DefaultView.AllowNew = false;
 
 			// In update mode the selected tree node's text must equal the item's name attribute.
 			if(operate.ToUpper().ToString() == "U")
@@ -975,7 +979,11 @@ namespace CommonETL
 			DataRow dr = ds1.Tables["方法"].NewRow();
 			dr[0] = this.tb_Method_Name.Text.Trim().ToString();
 			dr[1] = this.cbb_Return_Type.Text.ToString();
+			// Under Mono a read-only grid does not show a first row added to its bound list and
+			// no longer moves its current cell, so the row is added while the grid is unbound.
+			dg_Method.DataSource = null;
 			ds1.Tables["方法"].Rows.Add(dr);
+			dg_Method.DataSource = ds1.Tables["方法"];
 			dg_Method.Refresh();
 		}
 
@@ -1016,7 +1024,11 @@ namespace CommonETL
 				dr[0] = ds1.Tables["方法"].Rows[dg_Method.CurrentRowIndex]["方法名"].ToString();
 				dr[1] = this.tb_Para_Name.Text.Trim().ToString();
 				dr[2] = this.cbb_Para_Type.Text.ToString();
+				// Added while the grid is unbound, as in bt_Web_Add_Method_Click.
+				object paras = dg_Para.DataSource;
+				dg_Para.DataSource = null;
 				ds1.Tables["参数"].Rows.Add(dr);
+				dg_Para.DataSource = paras;
 			}
 			else
 			{
@@ -1050,6 +1062,7 @@ namespace CommonETL
 			if((e.Button==MouseButtons.Left && dg_Method.HitTest(e.X,e.Y).Type==DataGrid.HitTestType.Cell) || dg_Method.HitTest(e.X,e.Y).Type==DataGrid.HitTestType.RowHeader)
 			{
 				DataView dv1 = new DataView(ds1.Tables["参数"]);
+				dv1.AllowNew = false;
 				// Apostrophes are doubled because DataView filter expressions delimit strings with
 				// single quotes.
 				dv1.RowFilter = "方法名 = '"+ds1.Tables["方法"].Rows[dg_Method.CurrentRowIndex]["方法名"].ToString().Replace("'","''")+"'";

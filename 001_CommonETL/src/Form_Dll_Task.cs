@@ -173,7 +173,7 @@ namespace CommonETL
 			this.dg_Selected.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.dg_Selected.Location = new System.Drawing.Point(192, 88);
 			this.dg_Selected.Name = "dg_Selected";
-			this.dg_Selected.ReadOnly = true;
+			this.dg_Selected.ReadOnly = false;
 			this.dg_Selected.RowHeaderWidth = 25;
 			this.dg_Selected.SelectionBackColor = System.Drawing.Color.DodgerBlue;
 			this.dg_Selected.Size = new System.Drawing.Size(280, 216);
@@ -374,7 +374,7 @@ namespace CommonETL
 			colStyle2.Width = 100;
 			colStyle2.Tag = "类型";
 			colStyle2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			colStyle1.ReadOnly = true;
+			colStyle2.ReadOnly = true;
 			colStyle2.Font = new System.Drawing.Font("Lucida Console", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.World, ((System.Byte)(134)));
 
 			ArrayList shapenames = new ArrayList();
@@ -395,7 +395,6 @@ namespace CommonETL
 			colStyle3.NullText = "";
 			colStyle3.Width = 100;
 			colStyle3.Tag = "传入值";
-			colStyle3.DataSource = shapenames;
 			colStyle3.DisplayMember = "Shapename";
 			// The cell stores the ValueMember, not the shown name, so that member is what gets
 			// saved as "value".
@@ -414,7 +413,6 @@ namespace CommonETL
 			colStyle4.NullText = "";
 			colStyle4.Width = 60;
 			colStyle4.Tag = "传值方式";
-			colStyle4.DataSource = teyps;
 			colStyle4.DropDownStyle = ComboBoxStyle.DropDownList;
 			colStyle4.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.World, ((System.Byte)(134)));
 
@@ -425,6 +423,10 @@ namespace CommonETL
 			// Clearing first keeps repeated calls from stacking a second style for the same table.
 			datagrid.TableStyles.Clear();
 			datagrid.TableStyles.Add(tablestyles);
+			// Under Mono the combo boxes keep empty lists if their sources are set before the style
+			// is on the grid.
+			colStyle3.DataSource = shapenames;
+			colStyle4.DataSource = teyps;
 		}
 
 		/// <summary>

@@ -183,7 +183,7 @@ namespace CommonETL
 			this.dg_Selected.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.dg_Selected.Location = new System.Drawing.Point(192, 88);
 			this.dg_Selected.Name = "dg_Selected";
-			this.dg_Selected.ReadOnly = true;
+			this.dg_Selected.ReadOnly = false;
 			this.dg_Selected.RowHeaderWidth = 25;
 			this.dg_Selected.SelectionBackColor = System.Drawing.Color.DodgerBlue;
 			this.dg_Selected.Size = new System.Drawing.Size(280, 216);
@@ -377,7 +377,7 @@ namespace CommonETL
 			TB_ColumnType.Width=100;
 			TB_ColumnType.Tag="类型";
 			TB_ColumnType.BorderStyle=System.Windows.Forms.BorderStyle.FixedSingle;
-			TB_ColumnName.ReadOnly=true;
+			TB_ColumnType.ReadOnly=true;
 			TB_ColumnType.Font= new System.Drawing.Font("Lucida Console", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((System.Byte)(134)));
 
 
@@ -401,7 +401,6 @@ namespace CommonETL
 			TB_ColumnValue.NullText="";
 			TB_ColumnValue.Width=100;
 			TB_ColumnValue.Tag="传入值";
-			TB_ColumnValue.DataSource=shapealis;
 			TB_ColumnValue.DisplayMember="Shapename";
 			// A chosen step is stored by its id, while its name is shown.
 			TB_ColumnValue.ValueMember="Shapeid";
@@ -417,7 +416,6 @@ namespace CommonETL
 			TB_ColumnDesc.NullText="";
 			TB_ColumnDesc.Width=60;
 			TB_ColumnDesc.Tag="传值方式";
-			TB_ColumnDesc.DataSource=sources;
 			// DropDownList limits the mode to 直接 or 引用, the two valuetype strings compared
 			// elsewhere.
 			TB_ColumnDesc.DropDownStyle=ComboBoxStyle.DropDownList;
@@ -428,6 +426,10 @@ namespace CommonETL
 			style.GridColumnStyles.Add(TB_ColumnDesc);
 			datagrid.TableStyles.Clear();
 			datagrid.TableStyles.Add(style);
+			// Under Mono the combo boxes keep empty lists if their sources are set before the style
+			// is on the grid.
+			TB_ColumnValue.DataSource=shapealis;
+			TB_ColumnDesc.DataSource=sources;
 		}
 
 		/// <summary>

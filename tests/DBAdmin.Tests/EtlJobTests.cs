@@ -59,7 +59,8 @@ namespace DBAdmin.Tests
 				+ "</database><user>" + TestEnv.User + "</user><password>" + TestEnv.Password + "</password></sourceItem>");
 			Append("job", "<jobItem id='j1' name='e_job' status='启用' type='1'><logs name='日志' type='0'/></jobItem>");
 			Append("dllfunc", "<dllfuncItem id='df1' name='e_mark' type='1'><path>" + typeof(EtlMark).Assembly.Location + "</path><dllname>DBAdmin.Tests.dll</dllname>"
-				+ "<dllspace>DBAdmin.Tests</dllspace><classname>EtlMark</classname></dllfuncItem>");
+				+ "<dllspace>DBAdmin.Tests</dllspace><classname>EtlMark</classname><methods name='方法' type='0'><method name='Mark' returntype='string' type='0'>"
+				+ "<parameter name='table' datatype='string' type='0'/><parameter name='mark' datatype='string' type='0'/></method></methods></dllfuncItem>");
 			Append("webfunc", "<webfuncItem id='wf1' name='e_web' type='1'><url>" + Serve() + "</url><webname>EtlMark</webname></webfuncItem>");
 			doc.Save(Utility.InitEtlObject());
 			Directory.CreateDirectory(Utility.InitEtlDirectory() + "\\Job\\e_job");
@@ -125,7 +126,7 @@ namespace DBAdmin.Tests
 		}
 
 		/// <summary>Draws source -> SQL task -> DLL task -> Web Service task -> load into a new table with the mouse,
-		/// sets the units up as their dialogs do, saves the design and opens it again.</summary>
+		/// sets the units up as their dialogs do (the DLL task in its dialog), saves the design and opens it again.</summary>
 		private ArrayList DesignJob(string sql)
 		{
 			panel.StartJobDesign(doc, toolBar, new TreeNode("e_job"), 600, 400);
@@ -151,14 +152,44 @@ namespace DBAdmin.Tests
 			Assert.Equal(10, shapes.Count);
 			// The SQL task got its source from the line; its dialog adds the script.
 			Define((Shape)shapes[1], "<sql script='" + sql + "'/>");
-			for (int i = 2; i < 4; i++)
-				Define((Shape)shapes[i], "<method webrid='" + (i == 2 ? "df1" : "wf1") + "' name='Mark' returntype='string'><parameter name='table' datatype='string' value='"
-					+ ((Shape)shapes[i - 1]).Id + "' valuetype='引用'/><parameter name='mark' datatype='string' value='" + (i == 2 ? "dll" : "web") + "' valuetype='直接'/></method>");
+			SetDllTask(shapes);
+			Define((Shape)shapes[3], "<method webrid='wf1' name='Mark' returntype='string'><parameter name='table' datatype='string' value='"
+				+ ((Shape)shapes[2]).Id + "' valuetype='引用'/><parameter name='mark' datatype='string' value='web' valuetype='直接'/></method>");
 			Define((Shape)shapes[4], "<source rid='s1' name='e_src'/>", "<target tabletype='new' tablename='e_dst' adddatatype='append'/>");
 			Assert.Equal("", panel.AnalyzeJobDesign());
 			Modal(() => panel.SaveJobDesign("e_job"));
 			panel.StartJobDesign(doc, toolBar, new TreeNode("e_job"), 600, 400);
 			return shapes;
+		}
+
+		/// <summary>Sets the DLL task up in its dialog as a user does: its method picked in the tree; in the grid the first
+		/// parameter takes the SQL task from the value list and 引用 from the mode list, the second one a typed value; then OK.</summary>
+		private void SetDllTask(ArrayList shapes)
+		{
+			using (Form_Dll_Task dialog = new Form_Dll_Task((Shape)shapes[2], shapes))
+			{
+				dialog.Show();
+				TreeView methods = Field<TreeView>(dialog, "tv_Dll");
+				methods.SelectedNode = methods.Nodes[0].Nodes[0].Nodes[0];
+				DataGrid grid = Field<DataGrid>(dialog, "dg_Selected");
+				grid.Select();
+				Cell(grid, 0, 2).SelectedValue = ((Shape)shapes[1]).Id.ToString();
+				Cell(grid, 0, 3).SelectedItem = "引用";
+				// The value is typed into the box, which a click has given the focus.
+				ComboBox mark = Cell(grid, 1, 2);
+				mark.Select();
+				mark.Text = "dll";
+				// A click on OK takes the focus first, which ends the pending edit.
+				Field<Button>(dialog, "bt_OK").Select();
+				Field<Button>(dialog, "bt_OK").PerformClick();
+			}
+		}
+
+		/// <summary>Moves the grid's current cell and returns the combo box its column style edits the cell with.</summary>
+		private static ComboBox Cell(DataGrid grid, int row, int column)
+		{
+			grid.CurrentCell = new DataGridCell(row, column);
+			return Field<ComboBox>(grid.TableStyles[0].GridColumnStyles[column], "myComboBox");
 		}
 
 		private void Tool(string tag)

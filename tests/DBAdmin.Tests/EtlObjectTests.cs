@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -154,6 +155,12 @@ namespace DBAdmin.Tests
 			Select(2, 2);
 			using (Form_Acount_Dll dialog = new Form_Acount_Dll(tree, Field<XmlDocument>(form, "xmldoc"), "C"))
 			{
+				dialog.Show();
+				DataGrid methods = Field<DataGrid>(dialog, "dg_Method");
+				DataGrid paras = Field<DataGrid>(dialog, "dg_Para");
+				// The empty grids take the focus; the rows added after are shown.
+				methods.Focus();
+				paras.Focus();
 				Set(dialog, "tb_Name", "d_dll");
 				Set(dialog, "tb_Dll_Addr", dll);
 				Set(dialog, "tb_Dll_Name", Path.GetFileName(dll));
@@ -163,12 +170,23 @@ namespace DBAdmin.Tests
 				Call(dialog, "bt_Web_Add_Method_Click");
 				Set(dialog, "tb_Para_Name", "table");
 				Call(dialog, "bt_Web_Add_Para_Click");
+				Assert.Equal(new[] { 1, 1 }, new[] { methods.VisibleRowCount, paras.VisibleRowCount });
+				Set(dialog, "tb_Method_Name", "Mark");
+				Call(dialog, "bt_Web_Add_Method_Click");
+				// A click on the second method makes it current and shows its parameters, none yet, which take the focus.
+				methods.CurrentCell = new DataGridCell(1, 0);
+				Rectangle cell = methods.GetCellBounds(1, 0);
+				Call(dialog, "dg_Method_MouseUp", methods, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 1, cell.Y + 1, 0));
+				paras.Focus();
+				Set(dialog, "tb_Para_Name", "mark");
+				Call(dialog, "bt_Web_Add_Para_Click");
 				Call(dialog, "bt_Func_Apply_Click");
 			}
 			Assert.True(File.Exists(Utility.InitDll(Path.GetFileName(dll))));
 			XmlNode item = Saved().SelectSingleNode("root/func/dllfunc/dllfuncItem[@name='d_dll']");
 			Assert.Equal("df1", item.Attributes["id"].Value);
 			Assert.Equal("table", item.SelectSingleNode("methods/method[@name='Run']/parameter/@name").Value);
+			Assert.Equal("mark", item.SelectSingleNode("methods/method[@name='Mark']/parameter/@name").Value);
 
 			Select(2, 2, 0);
 			using (Form_Acount_Dll dialog = new Form_Acount_Dll(tree, Field<XmlDocument>(form, "xmldoc"), "U"))
