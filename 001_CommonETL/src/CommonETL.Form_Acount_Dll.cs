@@ -170,6 +170,9 @@ namespace CommonETL
 				this.tb_Dll_Class.Text = node.SelectSingleNode("classname").InnerText;
 
 				System.Xml.XmlNodeList methodnodelist = node.SelectNodes("methods/method");
+				// The saved rows are added while the grids are unbound, as in bt_Web_Add_Method_Click.
+				this.dg_Method.DataSource = null;
+				this.dg_Para.DataSource = null;
 
 				foreach(System.Xml.XmlNode methodnode in methodnodelist)
 				{
@@ -194,6 +197,8 @@ namespace CommonETL
 					}
 
 				}
+				this.dg_Method.DataSource = this.ds1.Tables["方法"];
+				this.dg_Para.DataSource = this.ds1.Tables["参数"];
 
 				// Selecting the first method gives the grid a current row for adding parameters
 				// and for testing.

@@ -278,6 +278,9 @@ namespace CommonETL
 					Attribute(item, "status"), Attribute(item, "createdate"),
 					desc == null ? Attribute(item, "desc") : desc.InnerText });
 			}
+			// Under Mono the read-only list grid ends the program when it gets the focus while
+			// empty and its list allows new rows.
+			table.DefaultView.AllowNew = false;
 			return table;
 		}
 

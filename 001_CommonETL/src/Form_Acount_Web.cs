@@ -161,6 +161,9 @@ namespace CommonETL
 				cbb_Web_Language.Text = xndataConfig.SelectSingleNode("language").InnerText;
 			
 				XmlNodeList xnlmethod = xndataConfig.SelectNodes("methods/method");
+				// The saved rows are added while the grids are unbound, as in bt_Web_Add_Method_Click.
+				dg_Method.DataSource = null;
+				dg_Para.DataSource = null;
 
 				foreach (XmlNode xn in xnlmethod)
 				{
@@ -180,6 +183,8 @@ namespace CommonETL
 						ds1.Tables["参数"].Rows.Add(drpara);
 					}
 				}
+				dg_Method.DataSource = ds1.Tables["方法"];
+				dg_Para.DataSource = ds1.Tables["参数"];
 				// Selecting the first method gives CurrentRowIndex a valid row, so a parameter can
 				// be added or a test run without clicking first.
 				// Mono can select rows only once the grid has a handle; until then the current row is 0.

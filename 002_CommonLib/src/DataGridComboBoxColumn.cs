@@ -90,7 +90,7 @@ namespace CommonLib
                 myComboBox.SelectedItem=val;
                 myComboBox.Visible=true;
                 myComboBox.SelectedIndexChanged+=new EventHandler(ComboBoxValueChanged);
-                myComboBox.TextChanged-=new EventHandler(ComboBoxValueChanged);
+                myComboBox.TextChanged+=new EventHandler(ComboBoxValueChanged);
             }
             else
             {

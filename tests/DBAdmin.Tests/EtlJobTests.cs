@@ -162,8 +162,8 @@ namespace DBAdmin.Tests
 			return shapes;
 		}
 
-		/// <summary>Sets the DLL task up in its dialog as a user does: its method picked in the tree; in the grid the first
-		/// parameter takes the SQL task from the value list and 引用 from the mode list, the second one a typed value; then OK.</summary>
+		/// <summary>Sets the DLL task up in its dialog as a user does: its method picked in the tree; in the grid the second
+		/// parameter takes a typed value, the first one the SQL task from the value list and 引用 from the mode list; then OK.</summary>
 		private void SetDllTask(ArrayList shapes)
 		{
 			using (Form_Dll_Task dialog = new Form_Dll_Task((Shape)shapes[2], shapes))
@@ -173,12 +173,12 @@ namespace DBAdmin.Tests
 				methods.SelectedNode = methods.Nodes[0].Nodes[0].Nodes[0];
 				DataGrid grid = Field<DataGrid>(dialog, "dg_Selected");
 				grid.Select();
-				Cell(grid, 0, 2).SelectedValue = ((Shape)shapes[1]).Id.ToString();
-				Cell(grid, 0, 3).SelectedItem = "引用";
-				// The value is typed into the box, which a click has given the focus.
+				// The value is typed into the box, which a click has given the focus, before any list item is picked.
 				ComboBox mark = Cell(grid, 1, 2);
 				mark.Select();
 				mark.Text = "dll";
+				Cell(grid, 0, 2).SelectedValue = ((Shape)shapes[1]).Id.ToString();
+				Cell(grid, 0, 3).SelectedItem = "引用";
 				// A click on OK takes the focus first, which ends the pending edit.
 				Field<Button>(dialog, "bt_OK").Select();
 				Field<Button>(dialog, "bt_OK").PerformClick();

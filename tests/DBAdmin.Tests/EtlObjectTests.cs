@@ -148,6 +148,15 @@ namespace DBAdmin.Tests
 			Assert.False(Directory.Exists(Utility.InitEtlDirectory() + "\\Job\\d_job"));
 		}
 
+		/// <summary>Clicks the second row of the function dialog's method grid, as the mouse does.</summary>
+		private static void ClickSecondMethod(Form dialog)
+		{
+			DataGrid methods = Field<DataGrid>(dialog, "dg_Method");
+			methods.CurrentCell = new DataGridCell(1, 0);
+			Rectangle cell = methods.GetCellBounds(1, 0);
+			Call(dialog, "dg_Method_MouseUp", methods, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 1, cell.Y + 1, 0));
+		}
+
 		[Fact]
 		public void DllFunction_IsCreatedEditedAndDeleted()
 		{
@@ -174,9 +183,7 @@ namespace DBAdmin.Tests
 				Set(dialog, "tb_Method_Name", "Mark");
 				Call(dialog, "bt_Web_Add_Method_Click");
 				// A click on the second method makes it current and shows its parameters, none yet, which take the focus.
-				methods.CurrentCell = new DataGridCell(1, 0);
-				Rectangle cell = methods.GetCellBounds(1, 0);
-				Call(dialog, "dg_Method_MouseUp", methods, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 1, cell.Y + 1, 0));
+				ClickSecondMethod(dialog);
 				paras.Focus();
 				Set(dialog, "tb_Para_Name", "mark");
 				Call(dialog, "bt_Web_Add_Para_Click");
@@ -193,10 +200,20 @@ namespace DBAdmin.Tests
 			{
 				dialog.Show();
 				Assert.Equal(0, Field<DataGrid>(dialog, "dg_Method").CurrentRowIndex);
+				// A click on the second method shows its parameters; the method is removed.
+				ClickSecondMethod(dialog);
+				Assert.Equal("mark", ((DataView)Field<DataGrid>(dialog, "dg_Para").DataSource)[0]["参数名"]);
+				Call(dialog, "bt_Web_Del_Method_Click");
 				Set(dialog, "rtb_Desc", "marks rows");
 				Call(dialog, "bt_Func_Apply_Click");
 			}
 			Assert.Equal("marks rows", Saved().SelectSingleNode("root/func/dllfunc/dllfuncItem[@name='d_dll']/desc").InnerText);
+			// Reopened, the one method left is shown.
+			using (Form_Acount_Dll dialog = new Form_Acount_Dll(tree, Field<XmlDocument>(form, "xmldoc"), "U"))
+			{
+				dialog.Show();
+				Assert.Equal(1, Field<DataGrid>(dialog, "dg_Method").VisibleRowCount);
+			}
 
 			Answer(() => Menu("mi_Obj_Delete"));
 			Assert.Null(Saved().SelectSingleNode("root/func/dllfunc/dllfuncItem"));
@@ -206,6 +223,9 @@ namespace DBAdmin.Tests
 		[Fact]
 		public void ListsAndAttributePages_ShowTheRepositoryItems()
 		{
+			// The empty list takes the focus.
+			Select(0);
+			Field<DataGrid>(form, "dg_ObjList").Focus();
 			Append("source", "<sourceItem id='s1' name='d_src' sourcetype='ODBC_MYSQL' createdate='1/2/2026' type='1'><server name='服务器名' type='0'>db1</server></sourceItem>");
 			Append("job", "<jobItem id='j1' name='d_job' jobtype='作业' status='新建' createdate='1/2/2026' type='1' desc='nightly'>"
 				+ "<logs name='日志' type='0'><log name='d_job1.log' logdate='2026-1-2 3:04:05' status='成功' type='0'/></logs></jobItem>");
