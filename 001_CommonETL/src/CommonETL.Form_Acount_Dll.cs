@@ -95,6 +95,10 @@ namespace CommonETL
 		/// 定义处理表对象的添加、修改、删除操作。
 		/// </summary>
 		private string operatetype = "C";
+		/// <summary>
+		/// True when the last apply saved the item.
+		/// </summary>
+		private bool saved = false;
 			
 		public Form_Acount_Dll()
 		{
@@ -1059,7 +1063,7 @@ namespace CommonETL
 			if (this.dg_Method.CurrentRowIndex>=0)
 			{
 				//删除参数
-				string methodname = this.ds1.Tables["方法"].Rows[this.dg_Method.CurrentRowIndex]["方法名"].ToString();
+				string methodname = this.ds1.Tables["方法"].DefaultView[this.dg_Method.CurrentRowIndex]["方法名"].ToString();
 				DataRowCollection prows = this.ds1.Tables["参数"].Rows;
 				// Rows are removed from the end backwards, so RemoveAt never shifts a row that has
 				// not yet been checked.
@@ -1071,7 +1075,7 @@ namespace CommonETL
 					}
 				}
 				//删除方法
-				this.ds1.Tables["方法"].Rows.RemoveAt(this.dg_Method.CurrentRowIndex);
+				this.ds1.Tables["方法"].Rows.Remove(this.ds1.Tables["方法"].DefaultView[this.dg_Method.CurrentRowIndex].Row);
 			}
 			else
 			{
@@ -1090,9 +1094,9 @@ namespace CommonETL
 					return;
 				}
 				DataRow item = this.ds1.Tables["参数"].NewRow();
-				// The new parameter is tied to the current method by name. dg_Method is bound to
-				// the table itself, so its row index is a table index.
-				item[0]=this.ds1.Tables["方法"].Rows[this.dg_Method.CurrentRowIndex]["方法名"].ToString();
+				// The new parameter is tied to the current method by name. dg_Method shows the
+				// table's default view, so its row index is a view index.
+				item[0]=this.ds1.Tables["方法"].DefaultView[this.dg_Method.CurrentRowIndex]["方法名"].ToString();
 				item[1]=this.tb_Para_Name.Text.Trim().ToString();
 				item[2]=this.cbb_Para_Type.Text.ToString();
 				// Added while the grid is unbound, as in bt_Web_Add_Method_Click.
@@ -1142,7 +1146,7 @@ namespace CommonETL
 				dv.AllowNew = false;
 				// The method name goes inside a quoted filter literal, so each single quote is
 				// doubled. A method named it's gives the filter 方法名 = 'it''s'.
-				dv.RowFilter = "方法名 = '"+this.ds1.Tables["方法"].Rows[this.dg_Method.CurrentRowIndex]["方法名"].ToString().Replace("'","''")+"'";
+				dv.RowFilter = "方法名 = '"+this.ds1.Tables["方法"].DefaultView[this.dg_Method.CurrentRowIndex]["方法名"].ToString().Replace("'","''")+"'";
 				this.dg_Para.DataSource =dv;
 				this.dg_Para.Refresh();
 			}
@@ -1256,6 +1260,7 @@ namespace CommonETL
 
 		private void bt_Func_Apply_Click(object sender, System.EventArgs e)
 		{
+			saved = false;
 			try
 			{
 				
@@ -1380,6 +1385,10 @@ namespace CommonETL
 						value.ImageIndex = this.ETLObject.SelectedNode.ImageIndex;
 						value.SelectedImageIndex = this.ETLObject.SelectedNode.SelectedImageIndex;
 						this.ETLObject.SelectedNode.Nodes.Add(value);
+						// Later saves from this form update the item just created.
+						this.ETLObject.SelectedNode = value;
+						this.operatetype = "U";
+						saved = true;
 					}
 				}
 				else if (this.operatetype=="U")
@@ -1402,9 +1411,9 @@ namespace CommonETL
 
 					// All stored methods are dropped and rebuilt from the grids, so rows deleted
 					// in the dialog also disappear from the catalogue.
-					foreach(System.Xml.XmlNode methodnode in methodnodelist)
+					for (int i = methodnodelist.Count - 1; i >= 0; i--)
 					{
-                        methodinfo.RemoveChild(methodnode);
+                        methodinfo.RemoveChild(methodnodelist[i]);
 					}
 
 					foreach(DataRow wmitem in this.ds1.Tables["方法"].Rows)
@@ -1431,6 +1440,7 @@ namespace CommonETL
 					// up by this text on the next edit.
 					this.ETLObject.SelectedNode.Text = this.tb_Name.Text;
 					xmldoc.Save(Utility.InitEtlObject());
+					saved = true;
 				}
 			}
 			catch(System.Exception ea)
@@ -1442,10 +1452,12 @@ namespace CommonETL
 		private void bt_Func_OK_Click(object sender, System.EventArgs e)
 		{
 			// PerformClick runs Apply synchronously. Apply catches its own exceptions and shows a
-			// message, so the dialog closes whether or not the save succeeded, including after a
-			// duplicate-name warning.
+			// message; the dialog closes only when the save succeeded.
 			this.bt_Func_Apply.PerformClick();
-			this.Close();
+			if (saved)
+			{
+				this.Close();
+			}
 		}
 
 		private void bt_In_Click(object sender, System.EventArgs e)
@@ -1475,24 +1487,31 @@ namespace CommonETL
 				inDa = new DataTable();
 			}
 
-			DataColumn wColumn = new DataColumn(this.tb_Col_Name.Text);
-			// The type name is prefixed with "System.", so "Int32" becomes System.Int32. The
-			// cb_Type items are all type names in that namespace.
-			wColumn.DataType = System.Type.GetType("System."+this.cb_Type.Text);
-			wColumn.MaxLength = (int)this.nud_Leng.Value;
-			// The true/false combos hold the strings "true" and "false", which Convert.ToBoolean
-			// parses.
-			wColumn.AllowDBNull = Convert.ToBoolean(this.cb_IsNull.SelectedItem.ToString());
-			wColumn.Unique =  Convert.ToBoolean(this.cb_Unique.SelectedItem.ToString());
-			if (this.tb_Default.Text!="")
+			try
 			{
-				// The default is given as text. DataColumn converts it to the column type and
-				// throws if it cannot.
-				wColumn.DefaultValue = this.tb_Default.Text;
-			}
+				DataColumn wColumn = new DataColumn(this.tb_Col_Name.Text);
+				// The type name is prefixed with "System.", so "Int32" becomes System.Int32. The
+				// cb_Type items are all type names in that namespace.
+				wColumn.DataType = System.Type.GetType("System."+this.cb_Type.Text);
+				wColumn.MaxLength = (int)this.nud_Leng.Value;
+				// The true/false combos hold the strings "true" and "false", which Convert.ToBoolean
+				// parses.
+				wColumn.AllowDBNull = Convert.ToBoolean(this.cb_IsNull.SelectedItem.ToString());
+				wColumn.Unique =  Convert.ToBoolean(this.cb_Unique.SelectedItem.ToString());
+				if (this.tb_Default.Text!="")
+				{
+					// The default is given as text. DataColumn converts it to the column type and
+					// throws if it cannot.
+					wColumn.DefaultValue = this.tb_Default.Text;
+				}
 				
-			inDa.Columns.Add(wColumn);
-			ingrid.DataSource = inDa;
+				inDa.Columns.Add(wColumn);
+				ingrid.DataSource = inDa;
+			}
+			catch(System.Exception ea)
+			{
+				MessageBox.Show(ea.Message.ToString());
+			}
 		}
 
 		private void bt_Test_Click(object sender, System.EventArgs e)
@@ -1528,7 +1547,7 @@ namespace CommonETL
 				}
 				else
 				{
-					methodname = ((DataTable)this.dg_Method.DataSource).Rows[this.dg_Method.CurrentRowIndex][0].ToString();
+					methodname = ((DataTable)this.dg_Method.DataSource).DefaultView[this.dg_Method.CurrentRowIndex][0].ToString();
 				}
 
 

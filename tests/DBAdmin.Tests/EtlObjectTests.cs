@@ -188,6 +188,9 @@ namespace DBAdmin.Tests
 				Set(dialog, "tb_Para_Name", "mark");
 				Call(dialog, "bt_Web_Add_Para_Click");
 				Call(dialog, "bt_Func_Apply_Click");
+				// OK after Apply saves the item just created again and closes the dialog.
+				Assert.Empty(Modal(() => Call(dialog, "bt_Func_OK_Click")));
+				Assert.True(dialog.IsDisposed);
 			}
 			Assert.True(File.Exists(Utility.InitDll(Path.GetFileName(dll))));
 			XmlNode item = Saved().SelectSingleNode("root/func/dllfunc/dllfuncItem[@name='d_dll']");
@@ -200,14 +203,17 @@ namespace DBAdmin.Tests
 			{
 				dialog.Show();
 				Assert.Equal(0, Field<DataGrid>(dialog, "dg_Method").CurrentRowIndex);
-				// A click on the second method shows its parameters; the method is removed.
+				// Sorted by name, as a click on the column header does, the second method is Run: a click on it shows
+				// its parameters; the method is removed.
+				((DataTable)Field<DataGrid>(dialog, "dg_Method").DataSource).DefaultView.Sort = "方法名";
 				ClickSecondMethod(dialog);
-				Assert.Equal("mark", ((DataView)Field<DataGrid>(dialog, "dg_Para").DataSource)[0]["参数名"]);
+				Assert.Equal("table", ((DataView)Field<DataGrid>(dialog, "dg_Para").DataSource)[0]["参数名"]);
 				Call(dialog, "bt_Web_Del_Method_Click");
 				Set(dialog, "rtb_Desc", "marks rows");
 				Call(dialog, "bt_Func_Apply_Click");
 			}
 			Assert.Equal("marks rows", Saved().SelectSingleNode("root/func/dllfunc/dllfuncItem[@name='d_dll']/desc").InnerText);
+			Assert.Equal("mark", Saved().SelectSingleNode("root/func/dllfunc/dllfuncItem[@name='d_dll']/methods/method[@name='Mark']/parameter/@name").Value);
 			// Reopened, the one method left is shown.
 			using (Form_Acount_Dll dialog = new Form_Acount_Dll(tree, Field<XmlDocument>(form, "xmldoc"), "U"))
 			{
