@@ -87,6 +87,10 @@ namespace CommonETL
 		/// "C" creates a new item; "U" updates the item named by the selected tree node.
 		/// </summary>
 		private string operatetype="C";
+		/// <summary>
+		/// True when the last apply saved the item.
+		/// </summary>
+		private bool saved=false;
 
 		public Form_Acount_Web()
 		{
@@ -998,15 +1002,15 @@ namespace CommonETL
 			{
 				// Select() returns an array copy, so rows can be removed while looping. Parameters
 				// go before the method row because the method name is read through CurrentRowIndex
-				// on every pass, and RemoveAt would shift that index.
+				// on every pass, and removing the method would shift that index.
 				foreach(DataRow dr in ds1.Tables["参数"].Select())
 				{
-					if(dr["方法名"].ToString()==ds1.Tables["方法"].Rows[dg_Method.CurrentRowIndex]["方法名"].ToString())
+					if(dr["方法名"].ToString()==ds1.Tables["方法"].DefaultView[dg_Method.CurrentRowIndex]["方法名"].ToString())
 					{
 						ds1.Tables["参数"].Rows.Remove(dr);
 					}
 				}
-				ds1.Tables["方法"].Rows.RemoveAt(dg_Method.CurrentRowIndex);
+				ds1.Tables["方法"].Rows.Remove(ds1.Tables["方法"].DefaultView[dg_Method.CurrentRowIndex].Row);
 			}
 			else
 			{
@@ -1026,7 +1030,7 @@ namespace CommonETL
 				// The new parameter takes the selected method's name, which is its only link to
 				// that method.
 				DataRow dr = ds1.Tables["参数"].NewRow();
-				dr[0] = ds1.Tables["方法"].Rows[dg_Method.CurrentRowIndex]["方法名"].ToString();
+				dr[0] = ds1.Tables["方法"].DefaultView[dg_Method.CurrentRowIndex]["方法名"].ToString();
 				dr[1] = this.tb_Para_Name.Text.Trim().ToString();
 				dr[2] = this.cbb_Para_Type.Text.ToString();
 				// Added while the grid is unbound, as in bt_Web_Add_Method_Click.
@@ -1070,7 +1074,7 @@ namespace CommonETL
 				dv1.AllowNew = false;
 				// Apostrophes are doubled because DataView filter expressions delimit strings with
 				// single quotes.
-				dv1.RowFilter = "方法名 = '"+ds1.Tables["方法"].Rows[dg_Method.CurrentRowIndex]["方法名"].ToString().Replace("'","''")+"'";
+				dv1.RowFilter = "方法名 = '"+ds1.Tables["方法"].DefaultView[dg_Method.CurrentRowIndex]["方法名"].ToString().Replace("'","''")+"'";
 				dg_Para.DataSource = dv1;
 				dg_Para.Refresh();
 			}
@@ -1157,6 +1161,7 @@ namespace CommonETL
 		private void bt_Func_Apply_Click(object sender, System.EventArgs e)
 		{
 			// Any exception while saving is shown in a message box, and the form stays open.
+			saved=false;
 			try
 			{
 				//新建
@@ -1278,6 +1283,10 @@ namespace CommonETL
 						node.ImageIndex =ETLObject.SelectedNode.ImageIndex;
 						node.SelectedImageIndex =ETLObject.SelectedNode.SelectedImageIndex;
 						ETLObject.SelectedNode.Nodes.Add(node);
+						// Later saves from this form update the item just created.
+						ETLObject.SelectedNode = node;
+						operatetype="U";
+						saved=true;
 					}
 				}
 
@@ -1300,11 +1309,11 @@ namespace CommonETL
 					//获得所有的方法及参数
 					XmlNodeList xnlmethods =xndataConfig.SelectNodes("methods/method");
 					//先删除
-					foreach(XmlNode xn in xnlmethods)
+					for(int i=xnlmethods.Count-1;i>=0;i--)
 					{
 						// All existing method nodes are removed and then rebuilt from the tables,
 						// so the saved order follows row order.
-						xnmethods.RemoveChild(xn);
+						xnmethods.RemoveChild(xnlmethods[i]);
 					}
 
 					//重新建立
@@ -1331,6 +1340,7 @@ namespace CommonETL
 					// 保存元数据
 					ETLObject.SelectedNode.Text = this.tb_Name.Text;
 					xmldoc.Save(CommonLib.Utility.InitEtlObject());
+					saved=true;
 				}
 			
 			}
@@ -1343,7 +1353,8 @@ namespace CommonETL
 		private void bt_Func_OK_Click(object sender, System.EventArgs e)
 		{
 			bt_Func_Apply.PerformClick();
-			this.Close();
+			if(saved)
+				this.Close();
 		}
 
 		private void Form_Acount_Web_Load(object sender, System.EventArgs e)
@@ -1388,21 +1399,28 @@ namespace CommonETL
 				{
 					dt = new DataTable();
 				}
-				DataColumn col = new DataColumn(this.tb_Col_Name.Text);
-				// Every cb_Type item names a type in the System namespace, so "Int32" resolves to
-				// System.Int32.
-				col.DataType = System.Type.GetType("System."+this.cb_Type.Text);;
-				// nud_Leng starts at -1, which is also its minimum. DataColumn reads -1 as no
-				// length limit.
-				col.MaxLength = (int)nud_Leng.Value;
-				col.AllowDBNull = Convert.ToBoolean(cb_IsNull.SelectedItem.ToString());
-				col.Unique = Convert.ToBoolean(cb_Unique.SelectedItem.ToString());
-				if(tb_Default.Text!="")
+				try
 				{
-					col.DefaultValue = this.tb_Default.Text;
+					DataColumn col = new DataColumn(this.tb_Col_Name.Text);
+					// Every cb_Type item names a type in the System namespace, so "Int32" resolves to
+					// System.Int32.
+					col.DataType = System.Type.GetType("System."+this.cb_Type.Text);;
+					// nud_Leng starts at -1, which is also its minimum. DataColumn reads -1 as no
+					// length limit.
+					col.MaxLength = (int)nud_Leng.Value;
+					col.AllowDBNull = Convert.ToBoolean(cb_IsNull.SelectedItem.ToString());
+					col.Unique = Convert.ToBoolean(cb_Unique.SelectedItem.ToString());
+					if(tb_Default.Text!="")
+					{
+						col.DefaultValue = this.tb_Default.Text;
+					}
+					dt.Columns.Add(col);
+					((DataGrid)tc_In.SelectedTab.Controls[0]).DataSource=dt;
 				}
-				dt.Columns.Add(col);
-				((DataGrid)tc_In.SelectedTab.Controls[0]).DataSource=dt;
+				catch(Exception x)
+				{
+					MessageBox.Show(x.Message.ToString());
+				}
 			}
 		}
 
@@ -1433,7 +1451,7 @@ namespace CommonETL
 					}
 					else
 					{
-						methodname=((DataTable)dg_Method.DataSource).Rows[dg_Method.CurrentRowIndex][0].ToString();
+						methodname=((DataTable)dg_Method.DataSource).DefaultView[dg_Method.CurrentRowIndex][0].ToString();
 					}
 			
 					// One argument per input tab, in tab order. Each argument is that tab's table
