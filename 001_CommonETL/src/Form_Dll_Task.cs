@@ -463,8 +463,12 @@ namespace CommonETL
 						if((((XmlNode)((XmlNode)this.shape.Xmldefine[i]).Attributes["name"]).Value == treenodename) && 
 							(((XmlNode)((XmlNode)this.shape.Xmldefine[i]).Attributes["returntype"]).Value == returntype)) 
 						{
-							fieldrow[2] = ((XmlNode)((XmlNode)((XmlNode)this.shape.Xmldefine[i]).SelectSingleNode("parameter[@name='" + fieldrow[0].ToString() + "']")).Attributes["value"]).Value;
-							fieldrow[3] = ((XmlNode)((XmlNode)((XmlNode)this.shape.Xmldefine[i]).SelectSingleNode("parameter[@name='" + fieldrow[0].ToString() + "']")).Attributes["valuetype"]).Value;
+							XmlNode savedparam = ((XmlNode)this.shape.Xmldefine[i]).SelectSingleNode("parameter[@name='" + fieldrow[0].ToString() + "']");
+							if(savedparam != null)
+							{
+								fieldrow[2] = ((XmlNode)savedparam.Attributes["value"]).Value;
+								fieldrow[3] = ((XmlNode)savedparam.Attributes["valuetype"]).Value;
+							}
 						}
 					}
 					((DataTable)this.dg_Selected.DataSource).Rows.Add(fieldrow);

@@ -476,8 +476,12 @@ namespace CommonETL
 									if(((XmlNode)((XmlNode)shape.Xmldefine[i]).Attributes["returntype"]).Value==returntype)
 									{
 									
-										rownew[2]=((XmlNode)((XmlNode)shape.Xmldefine[i]).SelectSingleNode("parameter[@name='"+rownew[0].ToString()+"']").Attributes["value"]).Value;
-										rownew[3]=((XmlNode)((XmlNode)shape.Xmldefine[i]).SelectSingleNode("parameter[@name='"+rownew[0].ToString()+"']").Attributes["valuetype"]).Value;
+										XmlNode savedpara=((XmlNode)shape.Xmldefine[i]).SelectSingleNode("parameter[@name='"+rownew[0].ToString()+"']");
+										if(savedpara!=null)
+										{
+											rownew[2]=((XmlNode)savedpara.Attributes["value"]).Value;
+											rownew[3]=((XmlNode)savedpara.Attributes["valuetype"]).Value;
+										}
 									}
 								}
 							}

@@ -270,6 +270,16 @@ namespace DBAdmin.Tests
 			// The analysis refuses an SQL task whose script is empty.
 			((XmlElement)((Shape)shapes[1]).Xmldefine[1]).SetAttribute("script", "");
 			Assert.Equal("sql语句不能为空", panel.AnalyzeJobDesign());
+			// The DLL task saved before its method gained a parameter: picked again, the method shows the new one empty.
+			XmlNode method = (XmlNode)((Shape)shapes[2]).Xmldefine[0];
+			method.RemoveChild(method.SelectSingleNode("parameter[@name='mark']"));
+			using (Form_Dll_Task dialog = new Form_Dll_Task((Shape)shapes[2], shapes))
+			{
+				dialog.Show();
+				TreeView methods = Field<TreeView>(dialog, "tv_Dll");
+				methods.SelectedNode = methods.Nodes[0].Nodes[0].Nodes[0];
+				Assert.Equal("", ((DataTable)Field<DataGrid>(dialog, "dg_Selected").DataSource).Rows[1][2]);
+			}
 		}
 	}
 }
