@@ -612,6 +612,10 @@ namespace CommonETL
 						{
 							rb_Old.Checked=true;
 						}
+						if(xn.Attributes["tablename"]!=null)
+						{
+							this.tb_Table_Name.Text=xn.Attributes["tablename"].Value;
+						}
 
 						if(xn.Attributes["adddatatype"].Value=="append")
 						{
@@ -717,11 +721,16 @@ namespace CommonETL
 					user=xn.SelectSingleNode("user").InnerText.ToString();
 					password=xn.SelectSingleNode("password").InnerText.ToString();
 					bool flag=utility.CreateConn(driver,server,database,user,password);
-					// When CreateConn returns false, connection keeps its previous value, and the
-					// table list is still queried with it.
+					// When CreateConn returns false, the table list is emptied and not queried.
 					if(flag)
 					{
 						connection=utility.Connection;
+					}
+					else
+					{
+						tv_Target_Table.Nodes.Clear();
+						MessageBox.Show("测试连接失败。");
+						return;
 					}
 				
 					// The tree is cleared on every Next so that going Back and then forward again
