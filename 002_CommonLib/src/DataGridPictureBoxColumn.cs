@@ -196,11 +196,14 @@ namespace CommonLib
 			// Fills the column region with backcolor:
 			Rectangle rect = bounds ;
 			g.FillRectangle(backBrush, rect);
-			// The image is drawn 2 pixels below the top edge and shrunk by 2, so every row shows
-			// the same Image property rather than the cell's value.
+			// The cell's image is drawn 2 pixels below the top edge and shrunk by 2.
 			rect.Offset(0, 2);
 			rect.Height -= 2;
-			g.DrawImage(myPictureBox.Image,rect);
+			Image cellImage = this.GetColumnValueAtRow(source, rowNum) as Image;
+			if (cellImage != null)
+			{
+				g.DrawImage(cellImage,rect);
+			}
 		}
 
 
