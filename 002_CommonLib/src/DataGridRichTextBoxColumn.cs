@@ -21,6 +21,7 @@ namespace CommonLib
 			myTextBox.Multiline = true;
 			// With multiline on and wrapping off, long lines scroll sideways instead of breaking.
 			myTextBox.WordWrap=false;
+			myTextBox.Visible=false;
 		}
 
 		protected override void Abort(int rowNum)
@@ -73,6 +74,7 @@ namespace CommonLib
 			else
 			{
 				myTextBox.Text=val;
+				myTextBox.Visible=false;
 			}
 			if(myTextBox.Visible)
 			{
