@@ -414,7 +414,7 @@ namespace DBAdmin_MySQL
 				
 				String local="";
 				// The password item only shows a mask, so it is skipped here and the real value is
-				// passed as -p below.
+				// passed below.
 				for(int i=0;i<clb_Export.Items.Count;i++)
 				{
 					//if为选中且不为password
@@ -432,8 +432,9 @@ namespace DBAdmin_MySQL
 				}
 				else
 				{
-					// mysqldump takes the password joined to -p with no space.
-					process.StartInfo.Arguments=" -p"+newpwd+" "+local+" "+database;
+					// mysqldump reads the password from the MYSQL_PWD environment variable.
+					process.StartInfo.Arguments=" "+local+" "+database;
+					process.StartInfo.EnvironmentVariables["MYSQL_PWD"]=newpwd;
 					//携带密码
 				}
 				
@@ -461,10 +462,12 @@ namespace DBAdmin_MySQL
 						break;
 					}
 				}
+				//等待进程结束
+				process.WaitForExit();
 				//如果有错误内容
-				if(errostr!="")
+				if(errostr!=""&&process.ExitCode!=0)
 				{
-					// Any text on stderr, warnings included, takes this branch and nothing is
+					// A failed run with text on stderr takes this branch and nothing is
 					// shown or saved.
 					rtb_Export_Erro.Text=errostr;
 					tc_Export.SelectedTab=tp_Export_Erro;
@@ -510,8 +513,6 @@ namespace DBAdmin_MySQL
 					}
 				}
 				
-				//等待进程结束
-				process.WaitForExit();
 				process.Close();
 			}
 			catch(Exception ex)
