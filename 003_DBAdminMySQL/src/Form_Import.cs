@@ -490,20 +490,19 @@ namespace DBAdmin_MySQL
                 for (int i = 0; i < clb_Import.Items.Count; i++)
                 {
                     // The password item is skipped because its text only holds the mask. The real
-                    // password goes in through -p from newpwd.
+                    // password goes in through MYSQL_PWD from newpwd.
                     if (clb_Import.GetItemChecked(i) && clb_Import.Items[i].ToString().IndexOf("--password", 0, clb_Import.Items[i].ToString().Length) == -1)
-                        selParam = selParam + " " + clb_Import.Items[i].ToString();
+                        selParam = selParam + " " + QuoteArg(clb_Import.Items[i].ToString());
                 }
-                selParam = selParam + " " + tb_Import_File.Text;
+                selParam = selParam + " " + QuoteArg(tb_Import_File.Text);
                 // Shows the assembled options and file before running. This text never contains
                 // the password.
                 MessageBox.Show(this, selParam, "");
-                // An empty password adds no -p flag. The argument order is database, then the
-                // ticked options, then the file.
-                if (newpwd == "")
-                    proc00.StartInfo.Arguments = " " + database + " " + selParam;
-                else
-                    proc00.StartInfo.Arguments = " " + database + " -p" + newpwd + " " + selParam;
+                // The argument order is database, then the ticked options, then the file. The
+                // tool reads a password from the MYSQL_PWD environment variable.
+                proc00.StartInfo.Arguments = " " + database + " " + selParam;
+                if (newpwd != "")
+                    proc00.StartInfo.EnvironmentVariables["MYSQL_PWD"] = newpwd;
                 proc00.StartInfo.FileName = strInstallPath + "mysqlimport.exe";
                 proc00.Start();
 
@@ -521,9 +520,12 @@ namespace DBAdmin_MySQL
                         break;
                 }
 
-                // Any text on standard error counts as failure, and the success message is then
-                // never shown.
-                if (errostr != "")
+                // Both streams are already read to the end, so waiting for exit here cannot stall
+                // on a full pipe.
+                proc00.WaitForExit();
+                // Text on standard error from a failed run counts as failure, and the success
+                // message is then never shown.
+                if (errostr != "" && proc00.ExitCode != 0)
                 {
                     rtb_Import_Erro.Text = errostr;
                     tc_Import.SelectedTab = tp_Import_Erro;
@@ -543,9 +545,6 @@ namespace DBAdmin_MySQL
                     }
                     MessageBox.Show(this, "    导入数据成功！    ", "");
                 }
-                // Both streams are already read to the end, so waiting for exit here cannot stall
-                // on a full pipe.
-                proc00.WaitForExit();
                 proc00.Close();
             }
             catch (Exception er)
@@ -555,6 +554,26 @@ namespace DBAdmin_MySQL
             }
             // 设置鼠标样式还原
             Cursor.Current=System.Windows.Forms.Cursors.Default;
+        }
+
+        /// <summary>
+        /// 为命令行参数加引号
+        /// </summary>
+        private static string QuoteArg(string arg)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder("\"");
+            int slashes = 0;
+            foreach (char c in arg)
+            {
+                if (c == '\\') { slashes++; continue; }
+                if (c == '"') sb.Append('\\', slashes * 2 + 1);
+                else sb.Append('\\', slashes);
+                sb.Append(c);
+                slashes = 0;
+            }
+            sb.Append('\\', slashes * 2);
+            sb.Append('"');
+            return sb.ToString();
         }
 
         /// <summary>

@@ -19,7 +19,8 @@ namespace DBAdmin.Tests
 	/// </summary>
 	public class MySqlDialogTests : IDisposable
 	{
-		private readonly string dir = Path.Combine(Path.GetTempPath(), "g-" + Guid.NewGuid().ToString("N"));
+		// A folder name with a space, which the tools get as one argument.
+		private readonly string dir = Path.Combine(Path.GetTempPath(), "g " + Guid.NewGuid().ToString("N"));
 
 		public MySqlDialogTests()
 		{
