@@ -1471,7 +1471,7 @@ namespace DBAdmin_MySQL
             this.MinimumSize = new System.Drawing.Size(600, 400);
             this.Name = "SQL_Edit";
             this.Text = "SQL_Edit - MySQL";
-            this.TransparencyKey = System.Drawing.SystemColors.ActiveCaption;
+            this.TransparencyKey = System.Drawing.Color.Empty;
             this.Load += new System.EventHandler(this.SQL_Script_Load);
             this.TextChanged += new System.EventHandler(this.ChangeLineNO);
             this.panel1.ResumeLayout(false);
