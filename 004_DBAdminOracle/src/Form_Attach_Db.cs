@@ -282,7 +282,14 @@ namespace DBAdmin_Oracle
 		private void bt_Add_File_Click(object sender, System.EventArgs e)
 		{
 			OpenFileDialog openfd = new OpenFileDialog();
-			openfd.InitialDirectory=Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Microsoft").OpenSubKey("MSSQLServer").OpenSubKey("Setup").GetValue("SQLPath").ToString()+"\\data";
+			using(Microsoft.Win32.RegistryKey setupKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\MSSQLServer\\Setup"))
+			{
+				object sqlPath = setupKey == null ? null : setupKey.GetValue("SQLPath");
+				if(sqlPath != null)
+				{
+					openfd.InitialDirectory=sqlPath.ToString()+"\\data";
+				}
+			}
 			openfd.Multiselect=true;
 			if(openfd.ShowDialog(this)==DialogResult.OK)
 			{

@@ -1240,11 +1240,16 @@ namespace DBAdmin_Oracle
 		private void bt_File_Add_Click(object sender, System.EventArgs e)
 		{
 			OpenFileDialog file_dialog = new OpenFileDialog();
-			// This requires the MSSQLServer\Setup key and its SQLPath value to exist on this
-			// machine. OpenSubKey returns null for a missing key.
-			RegistryKey mssqserver = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Microsoft").OpenSubKey("MSSQLServer");
-			string value = mssqserver.OpenSubKey("Setup").GetValue("SQLPath").ToString();
-			file_dialog.InitialDirectory = value + "\\BACKUP";
+			// The dialog starts in the server's BACKUP folder when the MSSQLServer\Setup key
+			// and its SQLPath value exist on this machine.
+			using(RegistryKey mssqserver = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\MSSQLServer\\Setup"))
+			{
+				object value = mssqserver == null ? null : mssqserver.GetValue("SQLPath");
+				if(value != null)
+				{
+					file_dialog.InitialDirectory = value.ToString() + "\\BACKUP";
+				}
+			}
 			
 			file_dialog.Multiselect = true;
 			if(file_dialog.ShowDialog(this) == DialogResult.OK)

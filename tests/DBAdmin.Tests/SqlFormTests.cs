@@ -81,8 +81,19 @@ namespace DBAdmin.Tests
 		public void Menus_AttachAndTypeReachTheirDialogs()
 		{
 			Form opened = null;
-			Modal(() => Field<MenuItem>(form, "mi_DBA_Attach").PerformClick(), f => opened = f);
+			int dialogs = 0;
+			// Its add-file button opens the file dialog on a machine without a local server's registry keys.
+			Modal(() => Field<MenuItem>(form, "mi_DBA_Attach").PerformClick(), f =>
+			{
+				dialogs++;
+				if (opened == null)
+				{
+					opened = f;
+					Call(f, "bt_Add_File_Click");
+				}
+			});
 			Assert.IsType<Form_Attach_Db>(opened);
+			Assert.Equal(2, dialogs);
 			// Form_Add_Type's Load reads the T-SQL catalogue and fails here; Mono then disposes the dialog it was showing.
 			ObjectDisposedException shown = Assert.Throws<ObjectDisposedException>(() => Field<MenuItem>(form, "mi_Create_Type").PerformClick());
 			Assert.Equal(typeof(Form_Add_Type).FullName, shown.ObjectName);
