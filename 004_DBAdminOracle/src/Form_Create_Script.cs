@@ -1379,7 +1379,14 @@ namespace DBAdmin_Oracle
 									break;
 							}							
 
-							objScript = objScript + forminit.EditableObjScript(driver, connection, database, user, objType, item.Text);
+							if(objType == "'U'")
+							{
+								objScript = objScript + forminit.TableScript(driver, connection, item.Text, user);
+							}
+							else
+							{
+								objScript = objScript + forminit.EditableObjScript(driver, connection, database, user, objType, item.Text);
+							}
 						}
 					}
 					// The one-file script is written into the preview box before saving, so it
@@ -1493,7 +1500,14 @@ namespace DBAdmin_Oracle
 										break;
 								}							
 
-								objScript = objScript + forminit.EditableObjScript(driver, connection, database, user, objType, v_item.Text);
+								if(objType == "'U'")
+								{
+									objScript = objScript + forminit.TableScript(driver, connection, v_item.Text, user);
+								}
+								else
+								{
+									objScript = objScript + forminit.EditableObjScript(driver, connection, database, user, objType, v_item.Text);
+								}
 							}
 							savingfile.Text = objScript;
 
