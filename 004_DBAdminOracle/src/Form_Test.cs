@@ -218,37 +218,36 @@ namespace DBAdmin_Oracle
 
 			// An empty editor resets the gutter to the single number "1".
 			if(rtb_Text.Text == "")
+			{
 				rtb_Number.Text = "1";
+				textlines = 0;
+			}
 			else if(rtb_Text.Lines.Length > textlines)
 			{
 				// A one-line text leaves textlines unchanged, so the first growth appended is to
 				// two lines.
 				if(rtb_Text.Lines.Length != 1)
 				{
-					// Only the new total is appended, once per event. Going from 2 to 5 lines in
-					// one paste appends just "5".
-					rtb_Number.Text = rtb_Number.Text + "\r" + rtb_Text.Lines.Length.ToString();
+					// The gutter is rebuilt with one number per text line, so a paste of several
+					// lines numbers each of them.
+					rtb_Number.Text = NumberLines(rtb_Text.Lines.Length);
            			textlines = rtb_Text.Lines.Length;
 				}
 			}
-			else if(rtb_Text.Lines.Length < textlines  && rtb_Text.Lines.Length != 1)
+			else if(rtb_Text.Lines.Length < textlines)
 			{
-				string[] temp1 = new string[rtb_Number.Lines.Length];
-				string[] temp2 = new string[rtb_Number.Lines.Length-1];
-
-				int index = rtb_Text.GetLineFromCharIndex(rtb_Text.SelectionStart);
-				for(int i=0;i<index;i++)
-				{
-					temp2.SetValue(temp1.GetValue(i),i);		
-				}
-				for(int i=index+1;i<temp1.Length;i++)
-				{
-					temp2.SetValue(temp1.GetValue(i),i-1);		
-				}
-      
+			  rtb_Number.Text = NumberLines(rtb_Text.Lines.Length);
 			  // Records the new count so the next growth or shrink compares against it.
 			  textlines = rtb_Text.Lines.Length;
 			}
+		}
+
+		private string NumberLines(int count)
+		{
+			string numbers = "1";
+			for(int n = 2; n <= count; n++)
+				numbers = numbers + "\r" + n.ToString();
+			return numbers;
 		}
 
 		private void rtb_Number_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
