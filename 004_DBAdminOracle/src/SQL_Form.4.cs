@@ -408,8 +408,8 @@ namespace DBAdmin_Oracle
 				usrObjName =tv_Object.SelectedNode.Text.ToString();
 			}
 
-			// With no rows, nothing is read and no dialog opens.
-			if(((DataTable)dg_UserPriv.DataSource).Rows.Count==0)
+			// With no rows in either grid, nothing is read and no dialog opens.
+			if(((DataTable)dg_UserPriv.DataSource).Rows.Count==0 || ((DataTable)dg_UserPrivCol.DataSource).Rows.Count==0)
 			{
 				MessageBox.Show("没有选定要更改列权限的行。");
 			}

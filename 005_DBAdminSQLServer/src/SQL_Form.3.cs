@@ -415,7 +415,7 @@ namespace DBAdmin_SQLServer
 				strTableView = tv_Object.SelectedNode.Text.ToString();
 			}
 
-			if (((DataTable)dg_UserPriv.DataSource).Rows.Count == 0)
+			if (((DataTable)dg_UserPriv.DataSource).Rows.Count == 0 || ((DataTable)dg_UserPrivCol.DataSource).Rows.Count == 0)
 			{
 				MessageBox.Show("没有选定要更改列权限的行。");
 				return;
