@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# What the MySQL export/import dialogs (003 Form_Export, Form_Import) need on this machine.
+# What the MySQL export/import dialogs (DBAdmin_MySQL Form_Export, Form_Import) need on this machine.
 # They read HKLM\SYSTEM\CurrentControlSet\Services\MySql "ImagePath", keep its text up to the last
 # '/' as the client folder and run <folder>mysqldump.exe / <folder>mysqlimport.exe. Mono cannot
 # start a backslashed path such as \usr\bin\mysqldump.exe, so the value written here holds no '/':

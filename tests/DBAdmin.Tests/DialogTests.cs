@@ -12,7 +12,7 @@ using static DBAdmin.Tests.Ui;
 namespace DBAdmin.Tests
 {
 	/// <summary>
-	/// The admin dialogs of 004 (T-SQL). Their database jobs (attach, detach, backup, types,
+	/// The admin dialogs of DBAdmin_Oracle (T-SQL). Their database jobs (attach, detach, backup, types,
 	/// rights, object lists and scripts) need SQL Server; what runs here is the schedule chain of
 	/// the backup dialog and the script dialog's DROP-only script file.
 	/// </summary>

@@ -12,7 +12,7 @@ using static DBAdmin.Tests.Ui;
 namespace DBAdmin.Tests
 {
 	/// <summary>
-	/// The MySQL table, column, export and import dialogs (003) against the local MariaDB. Export and
+	/// The MySQL table, column, export and import dialogs (DBAdmin_MySQL) against the local MariaDB. Export and
 	/// import need .ci/setup-mysql-tools.sh (registry value and mysqldump.exe / mysqlimport.exe) and a
 	/// UTF-8 locale. Form_Add_Col's Load lists types and defaults with T-SQL (SQL Server only), so its
 	/// OK is driven without Load.
