@@ -1557,8 +1557,8 @@ namespace CommonETL
 
 				for (int i=0;i<invalue.Length;i++)
 				{
-					string tttt = Utility.TableToXml((DataTable)((DataGrid)this.tc_In.TabPages[i].Controls[0]).DataSource).OuterXml;
-					invalue.SetValue(tttt,i);
+					string tablexml = Utility.TableToXml((DataTable)((DataGrid)this.tc_In.TabPages[i].Controls[0]).DataSource).OuterXml;
+					invalue.SetValue(tablexml,i);
 				}
 
 				string backstr = Utility.DllInvoke(dllfilename,dllnamespace,dllclass,methodname,invalue).ToString();

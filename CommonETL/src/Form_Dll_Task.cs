@@ -404,9 +404,9 @@ namespace CommonETL
 			colStyle3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
 			colStyle3.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.World, ((System.Byte)(134)));
 
-			ArrayList teyps = new ArrayList();
-			teyps.Add("直接");
-			teyps.Add("引用");
+			ArrayList valuetypes = new ArrayList();
+			valuetypes.Add("直接");
+			valuetypes.Add("引用");
 			DataGridComboBoxColumn colStyle4 = new DataGridComboBoxColumn();
 			colStyle4.MappingName = "传值方式";
 			colStyle4.HeaderText = "传值方式";
@@ -426,7 +426,7 @@ namespace CommonETL
 			// Under Mono the combo boxes keep empty lists if their sources are set before the style
 			// is on the grid.
 			colStyle3.DataSource = shapenames;
-			colStyle4.DataSource = teyps;
+			colStyle4.DataSource = valuetypes;
 		}
 
 		/// <summary>

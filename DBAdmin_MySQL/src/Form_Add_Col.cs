@@ -65,7 +65,7 @@ namespace DBAdmin_MySQL
 		#endregion
 
 		#region 声明子窗体数据运行变量
-		private IDbConnection connecttion = null;
+		private IDbConnection connection = null;
 		DataTable typeLen;
 		#endregion
 
@@ -81,7 +81,7 @@ namespace DBAdmin_MySQL
 			this.user = user;
 			this.tablename = tablename;
 			typeLen = new DataTable();
-			this.connecttion = connection;
+			this.connection = connection;
 			forminit = new SQL_Form_Init();
 		}
 		#endregion
@@ -542,7 +542,7 @@ namespace DBAdmin_MySQL
 
 			try
 			{
-				this.tb_Table_Owner.Text = forminit.LoginToUser(driver,connecttion,user,database);
+				this.tb_Table_Owner.Text = forminit.LoginToUser(driver,connection,user,database);
 			}
 			catch(Exception Errstr)
 			{
@@ -566,7 +566,7 @@ namespace DBAdmin_MySQL
 			DataTable ItemArry = new DataTable();
 			try
 			{
-				ItemArry = forminit.Sql_Select(driver,connecttion,database,user,commandText);
+				ItemArry = forminit.Sql_Select(driver,connection,database,user,commandText);
 			}
 			catch(Exception Errstr)
 			{
@@ -604,7 +604,7 @@ namespace DBAdmin_MySQL
 			DataTable DefArray = new DataTable();
 			try
 			{
-				DefArray = forminit.Sql_Select(driver,connecttion,database,user,commandText);
+				DefArray = forminit.Sql_Select(driver,connection,database,user,commandText);
 			}
 			catch(Exception Errstr)
 			{
@@ -636,7 +636,7 @@ namespace DBAdmin_MySQL
 			}
 			try
 			{
-				forminit.Sql_Exec(driver,connecttion,database,user,commandText);
+				forminit.Sql_Exec(driver,connection,database,user,commandText);
 				this.Close();
 			}
 			catch(Exception Errstr)

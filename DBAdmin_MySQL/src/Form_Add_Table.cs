@@ -21,7 +21,7 @@ namespace DBAdmin_MySQL
 		private string driver;
 		private string database;
 		private string user;
-		private IDbConnection connecttion = null;
+		private IDbConnection connection = null;
 		private SQL_Form_Init forminit;
 		public DataTable newtable;
 
@@ -40,7 +40,7 @@ namespace DBAdmin_MySQL
 			this.driver = driver;
 			this.database = database;
 			this.user = user;
-			connecttion = connection;
+			this.connection = connection;
 			forminit = new SQL_Form_Init();
 
 			// The columns Form_New_Col fills by index: 0 name, 1 type, 2 length, 3 nullable,
@@ -192,7 +192,7 @@ namespace DBAdmin_MySQL
 
 		private void bt_Col_Add_Click(object sender, System.EventArgs e)
 		{
-			Form_New_Col newcol = new Form_New_Col(driver,connecttion,database,user,"");
+			Form_New_Col newcol = new Form_New_Col(driver,connection,database,user,"");
 			newcol.ShowDialog(this);
 		}
 
@@ -202,7 +202,7 @@ namespace DBAdmin_MySQL
 			{
 				return;
 			}
-			Form_New_Col newcol = new Form_New_Col(driver,connecttion,database,user,newtable.Rows[dg_Table_Col.CurrentRowIndex][0].ToString());
+			Form_New_Col newcol = new Form_New_Col(driver,connection,database,user,newtable.Rows[dg_Table_Col.CurrentRowIndex][0].ToString());
 			newcol.ShowDialog(this);
 		}
 
@@ -228,7 +228,7 @@ namespace DBAdmin_MySQL
 			Cursor.Current = Cursors.WaitCursor;
 			try
 			{
-				forminit.Sql_Exec(driver,connecttion,database,user,sql);
+				forminit.Sql_Exec(driver,connection,database,user,sql);
 				Close();
 			}
 			catch(Exception Err)

@@ -50,7 +50,7 @@ namespace DBAdmin_MySQL
 		private System.Windows.Forms.TabPage tp_Col;
 		private SQL_Form_Init forminit;
 
-		private IDbConnection connecttion = null;
+		private IDbConnection connection = null;
 
 		/// <summary> 
 		/// 必需的设计器变量。
@@ -74,7 +74,7 @@ namespace DBAdmin_MySQL
 			this.colname = colname;
 			typeLen = new DataTable();
 			dataDefault = new DataTable();
-			connecttion = connection;
+			this.connection = connection;
 			forminit = new SQL_Form_Init();
 		}
 
