@@ -871,8 +871,8 @@ namespace CommonETL
 						for(int j=0;j<shp.Xmldefine.Count;j++)
 							if(((XmlNode)shp.Xmldefine[j]).LocalName=="source")
 							{
-								source.SetAttribute("rid",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["rid"])).Value);
-								source.SetAttribute("name",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["name"])).Value);
+								source.SetAttribute("rid",((XmlNode)shp.Xmldefine[j]).Attributes["rid"].Value);
+								source.SetAttribute("name",((XmlNode)shp.Xmldefine[j]).Attributes["name"].Value);
 								shape.AppendChild(source);
 							}
 						jobElement.AppendChild(shape);
@@ -891,8 +891,8 @@ namespace CommonETL
 						for(int j=0;j<shp.Xmldefine.Count;j++)
 							if(((XmlNode)shp.Xmldefine[j]).LocalName=="source")
 							{
-								source.SetAttribute("rid",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["rid"])).Value);
-								source.SetAttribute("name",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["name"])).Value);
+								source.SetAttribute("rid",((XmlNode)shp.Xmldefine[j]).Attributes["rid"].Value);
+								source.SetAttribute("name",((XmlNode)shp.Xmldefine[j]).Attributes["name"].Value);
 								shape.AppendChild(source);
 							}
 						jobElement.AppendChild(shape);
@@ -913,13 +913,13 @@ namespace CommonETL
 						{
 							if(((XmlNode)shp.Xmldefine[j]).LocalName=="source")
 							{
-								source.SetAttribute("rid",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["rid"])).Value);
-								source.SetAttribute("name",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["name"])).Value);
+								source.SetAttribute("rid",((XmlNode)shp.Xmldefine[j]).Attributes["rid"].Value);
+								source.SetAttribute("name",((XmlNode)shp.Xmldefine[j]).Attributes["name"].Value);
 								shape.AppendChild(source);
 							}
 							else if(((XmlNode)shp.Xmldefine[j]).LocalName=="sql")
 							{
-								sql.SetAttribute("script",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["script"])).Value);
+								sql.SetAttribute("script",((XmlNode)shp.Xmldefine[j]).Attributes["script"].Value);
 								shape.AppendChild(sql);
 							}
 						}
@@ -940,16 +940,16 @@ namespace CommonETL
 						{
 							if(((XmlNode)shp.Xmldefine[j]).LocalName=="method")
 							{
-								method.SetAttribute("webrid",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["webrid"])).Value);
-								method.SetAttribute("name",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["name"])).Value);
-								method.SetAttribute("returntype",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["returntype"])).Value);
+								method.SetAttribute("webrid",((XmlNode)shp.Xmldefine[j]).Attributes["webrid"].Value);
+								method.SetAttribute("name",((XmlNode)shp.Xmldefine[j]).Attributes["name"].Value);
+								method.SetAttribute("returntype",((XmlNode)shp.Xmldefine[j]).Attributes["returntype"].Value);
 								foreach(XmlNode pterm in ((XmlNode)shp.Xmldefine[j]).SelectNodes("parameter"))
 								{
 									XmlElement paramter=xmldoc.CreateElement("parameter");
-									paramter.SetAttribute("name",((XmlNode)(pterm.Attributes["name"])).Value);
-									paramter.SetAttribute("datatype",((XmlNode)(pterm.Attributes["datatype"])).Value);
-									paramter.SetAttribute("value",((XmlNode)(pterm.Attributes["value"])).Value);
-									paramter.SetAttribute("valuetype",((XmlNode)(pterm.Attributes["valuetype"])).Value);
+									paramter.SetAttribute("name",pterm.Attributes["name"].Value);
+									paramter.SetAttribute("datatype",pterm.Attributes["datatype"].Value);
+									paramter.SetAttribute("value",pterm.Attributes["value"].Value);
+									paramter.SetAttribute("valuetype",pterm.Attributes["valuetype"].Value);
 									method.AppendChild(paramter);
 									shape.AppendChild(method);
 								}
@@ -972,16 +972,16 @@ namespace CommonETL
 						{
 							if(((XmlNode)shp.Xmldefine[j]).LocalName=="method")
 							{
-								method.SetAttribute("webrid",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["webrid"])).Value);
-								method.SetAttribute("name",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["name"])).Value);
-								method.SetAttribute("returntype",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["returntype"])).Value);
+								method.SetAttribute("webrid",((XmlNode)shp.Xmldefine[j]).Attributes["webrid"].Value);
+								method.SetAttribute("name",((XmlNode)shp.Xmldefine[j]).Attributes["name"].Value);
+								method.SetAttribute("returntype",((XmlNode)shp.Xmldefine[j]).Attributes["returntype"].Value);
 								foreach(XmlNode pterm in ((XmlNode)shp.Xmldefine[j]).SelectNodes("parameter"))
 								{
 									XmlElement paramter=xmldoc.CreateElement("parameter");
-									paramter.SetAttribute("name",((XmlNode)(pterm.Attributes["name"])).Value);
-									paramter.SetAttribute("datatype",((XmlNode)(pterm.Attributes["datatype"])).Value);
-									paramter.SetAttribute("value",((XmlNode)(pterm.Attributes["value"])).Value);
-									paramter.SetAttribute("valuetype",((XmlNode)(pterm.Attributes["valuetype"])).Value);
+									paramter.SetAttribute("name",pterm.Attributes["name"].Value);
+									paramter.SetAttribute("datatype",pterm.Attributes["datatype"].Value);
+									paramter.SetAttribute("value",pterm.Attributes["value"].Value);
+									paramter.SetAttribute("valuetype",pterm.Attributes["valuetype"].Value);
 									method.AppendChild(paramter);
 									shape.AppendChild(method);
 								}
@@ -1027,20 +1027,20 @@ namespace CommonETL
 						{
 							if(((XmlNode)shp.Xmldefine[j]).LocalName=="source")
 							{
-								source.SetAttribute("rid",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["rid"])).Value);
-								source.SetAttribute("name",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["name"])).Value);
+								source.SetAttribute("rid",((XmlNode)shp.Xmldefine[j]).Attributes["rid"].Value);
+								source.SetAttribute("name",((XmlNode)shp.Xmldefine[j]).Attributes["name"].Value);
 								shape.AppendChild(source);
 							}
 							else if(((XmlNode)shp.Xmldefine[j]).LocalName=="target")
 							{
-								target.SetAttribute("tabletype",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["tabletype"])).Value);
-								target.SetAttribute("tablename",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["tablename"])).Value);
-								target.SetAttribute("adddatatype",((XmlNode)(((XmlNode)shp.Xmldefine[j]).Attributes["adddatatype"])).Value);
+								target.SetAttribute("tabletype",((XmlNode)shp.Xmldefine[j]).Attributes["tabletype"].Value);
+								target.SetAttribute("tablename",((XmlNode)shp.Xmldefine[j]).Attributes["tablename"].Value);
+								target.SetAttribute("adddatatype",((XmlNode)shp.Xmldefine[j]).Attributes["adddatatype"].Value);
 								foreach(XmlNode relation in ((XmlNode)shp.Xmldefine[j]).SelectNodes("relation"))
 								{
 									XmlElement re=xmldoc.CreateElement("relation");
-									re.SetAttribute("targettable",((XmlNode)(((XmlNode)relation).Attributes["targettable"])).Value);
-									re.SetAttribute("targetcolumn",((XmlNode)(((XmlNode)relation).Attributes["targetcolumn"])).Value);
+									re.SetAttribute("targettable",relation.Attributes["targettable"].Value);
+									re.SetAttribute("targetcolumn",relation.Attributes["targetcolumn"].Value);
 									target.AppendChild(re);
 								}
 								shape.AppendChild(target);
@@ -1291,42 +1291,42 @@ namespace CommonETL
 							ArrayList parameterarr=new ArrayList();
 							foreach(XmlElement ptm in element.SelectNodes("parameter"))
 							{
-								if(((XmlNode)(ptm.Attributes["valuetype"])).Value=="引用")
+								if(ptm.Attributes["valuetype"].Value=="引用")
 								{
 									for(int n=0;n<preshapes.Count;n++)
 									{
-										if(((Shape)preshapes[n]).Id.ToString()==((XmlNode)(ptm.Attributes["value"])).Value)
+										if(((Shape)preshapes[n]).Id.ToString()==ptm.Attributes["value"].Value)
 										{
 											ArrayList arr=new ArrayList();
-											arr.Add(((XmlNode)(ptm.Attributes["name"])).Value);
-											arr.Add(((XmlNode)(ptm.Attributes["datatype"])).Value);
+											arr.Add(ptm.Attributes["name"].Value);
+											arr.Add(ptm.Attributes["datatype"].Value);
 											if(((ArrayList)((Shape)preshapes[n]).Result).Count>0)
 												arr.Add((XmlDocument)((ArrayList)((Shape)preshapes[n]).Result)[0]);
 											parameterarr.Add(arr);
 										}
 									}
 								}
-								else if(((XmlNode)(ptm.Attributes["valuetype"])).Value=="直接")
+								else if(ptm.Attributes["valuetype"].Value=="直接")
 								{
 									ArrayList arr=new ArrayList();
-									arr.Add(((XmlNode)(ptm.Attributes["name"])).Value);
-									arr.Add(((XmlNode)(ptm.Attributes["datatype"])).Value);
-									arr.Add(((XmlNode)(ptm.Attributes["value"])).Value);
+									arr.Add(ptm.Attributes["name"].Value);
+									arr.Add(ptm.Attributes["datatype"].Value);
+									arr.Add(ptm.Attributes["value"].Value);
 									parameterarr.Add(arr);
 								}
 							}
-							XmlNode webfuncitemNode=xmldoc.SelectSingleNode("root/func/webfunc/webfuncItem[@id='"+((XmlNode)(element.Attributes["webrid"])).Value+"']");
+							XmlNode webfuncitemNode=xmldoc.SelectSingleNode("root/func/webfunc/webfuncItem[@id='"+element.Attributes["webrid"].Value+"']");
 							string t_WebName=webfuncitemNode.SelectSingleNode("webname").InnerText.ToString();
 							string t_WebServiceUrl=webfuncitemNode.SelectSingleNode("url").ChildNodes[0].Value;
-							string t_WebMethodName=((XmlNode)(element.Attributes["name"])).Value;
-							XmlNodeList t_node=((XmlNode)element).SelectNodes("parameter");
+							string t_WebMethodName=element.Attributes["name"].Value;
+							XmlNodeList t_node=element.SelectNodes("parameter");
 							//将前续的运行结果转化成标准的WebService输入格式'XmlDocument'
 							object[] t_paraobj= new object[t_node.Count];
 							for(int y=0;y<t_node.Count;y++)
 							{
 								for(int n=0;n<parameterarr.Count;n++)
 								{
-									if(((XmlNode)t_node[y].Attributes["name"]).Value==((ArrayList)parameterarr[n])[0].ToString())
+									if(t_node[y].Attributes["name"].Value==((ArrayList)parameterarr[n])[0].ToString())
 									{
 										// Parameters are matched by name: a reference is passed as
 										// XML text, a direct value as written, and one without a
@@ -1364,44 +1364,44 @@ namespace CommonETL
 							ArrayList parameterarr=new ArrayList();
 							foreach(XmlElement ptm in element.SelectNodes("parameter"))
 							{
-								if(((XmlNode)(ptm.Attributes["valuetype"])).Value=="引用")
+								if(ptm.Attributes["valuetype"].Value=="引用")
 								{
 									for(int n=0;n<preshapes.Count;n++)
 									{
-										if(((Shape)preshapes[n]).Id.ToString()==((XmlNode)(ptm.Attributes["value"])).Value)
+										if(((Shape)preshapes[n]).Id.ToString()==ptm.Attributes["value"].Value)
 										{
 											ArrayList arr=new ArrayList();
-											arr.Add(((XmlNode)(ptm.Attributes["name"])).Value);
-											arr.Add(((XmlNode)(ptm.Attributes["datatype"])).Value);
+											arr.Add(ptm.Attributes["name"].Value);
+											arr.Add(ptm.Attributes["datatype"].Value);
 											if(((ArrayList)((Shape)preshapes[n]).Result).Count>0)
 												arr.Add((XmlDocument)((ArrayList)((Shape)preshapes[n]).Result)[0]);
 											parameterarr.Add(arr);
 										}
 									}
 								}
-								else if(((XmlNode)(ptm.Attributes["valuetype"])).Value=="直接")
+								else if(ptm.Attributes["valuetype"].Value=="直接")
 								{
 									ArrayList arr=new ArrayList();
-									arr.Add(((XmlNode)(ptm.Attributes["name"])).Value);
-									arr.Add(((XmlNode)(ptm.Attributes["datatype"])).Value);
-									arr.Add(((XmlNode)(ptm.Attributes["value"])).Value);
+									arr.Add(ptm.Attributes["name"].Value);
+									arr.Add(ptm.Attributes["datatype"].Value);
+									arr.Add(ptm.Attributes["value"].Value);
 									parameterarr.Add(arr);
 								}
 							}
-							XmlNode dllfuncitemNode=xmldoc.SelectSingleNode("root/func/dllfunc/dllfuncItem[@id='"+((XmlNode)(element.Attributes["webrid"])).Value+"']");
+							XmlNode dllfuncitemNode=xmldoc.SelectSingleNode("root/func/dllfunc/dllfuncItem[@id='"+element.Attributes["webrid"].Value+"']");
 							string t_path=dllfuncitemNode.SelectSingleNode("path").InnerText.ToString();
 							string t_dllname=dllfuncitemNode.SelectSingleNode("dllname").InnerText.ToString();
 							string t_dllspace=dllfuncitemNode.SelectSingleNode("dllspace").InnerText.ToString();
 							string t_class=dllfuncitemNode.SelectSingleNode("classname").InnerText.ToString();
-							string t_WebMethodName=((XmlNode)(element.Attributes["name"])).Value;
-							XmlNodeList t_node=((XmlNode)element).SelectNodes("parameter");
+							string t_WebMethodName=element.Attributes["name"].Value;
+							XmlNodeList t_node=element.SelectNodes("parameter");
 							//将前续的运行结果转化成标准的WebService输入格式'XmlDocument'
 							object[] t_paraobj= new object[t_node.Count];
 							for(int y=0;y<t_node.Count;y++)
 							{
 								for(int n=0;n<parameterarr.Count;n++)
 								{
-									if(((XmlNode)t_node[y].Attributes["name"]).Value==((ArrayList)parameterarr[n])[0].ToString())
+									if(t_node[y].Attributes["name"].Value==((ArrayList)parameterarr[n])[0].ToString())
 									{
 										ArrayList para=(ArrayList)parameterarr[n];
 										t_paraobj.SetValue(para.Count<3?null:para[2] is XmlDocument?((XmlDocument)para[2]).OuterXml:para[2],y);

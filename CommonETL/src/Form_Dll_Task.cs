@@ -323,10 +323,10 @@ namespace CommonETL
 					for(int i=0; i < shape.Xmldefine.Count; i++)
 					{
 						if((((XmlNode)shape.Xmldefine[i]).LocalName == "method") &&
-							(((XmlNode)((XmlNode)shape.Xmldefine[i]).Attributes["name"]).Value ==
-							((XmlNode)xmlnode.Attributes["name"]).Value) &&
-							(((XmlNode)((XmlNode)shape.Xmldefine[i]).Attributes["webrid"]).Value ==
-							((XmlNode)node.Attributes["id"]).Value))
+							(((XmlNode)shape.Xmldefine[i]).Attributes["name"].Value ==
+							xmlnode.Attributes["name"].Value) &&
+							(((XmlNode)shape.Xmldefine[i]).Attributes["webrid"].Value ==
+							node.Attributes["id"].Value))
 						{
 							// Preselects the method already stored in the step, matched by name
 							// and by webrid against the library id. Selecting it fires
@@ -442,7 +442,7 @@ namespace CommonETL
 				string treenodename = this.tv_Dll.SelectedNode.Text.ToString();
 				string portname = this.tv_Dll.SelectedNode.Parent.Tag.ToString();
 				string returntype = this.tv_Dll.SelectedNode.Tag.ToString();
-				XmlNode node = ((XmlNode)xmldoc).SelectSingleNode("/root/func/dllfunc/dllfuncItem[@id='" + portname + "']");
+				XmlNode node = xmldoc.SelectSingleNode("/root/func/dllfunc/dllfuncItem[@id='" + portname + "']");
 				XmlNode nodes = node.SelectSingleNode("methods/method[@name='" + treenodename + "']");
 
 				//读取参数值
@@ -451,8 +451,8 @@ namespace CommonETL
 				foreach(XmlNode xmlnodes in parameternodelist)
 				{
 					DataRow fieldrow = ((DataTable)this.dg_Selected.DataSource).NewRow();
-					fieldrow[0] = ((XmlNode)xmlnodes.Attributes["name"]).Value.ToString();
-					fieldrow[1] = ((XmlNode)xmlnodes.Attributes["datatype"]).Value.ToString();
+					fieldrow[0] = xmlnodes.Attributes["name"].Value.ToString();
+					fieldrow[1] = xmlnodes.Attributes["datatype"].Value.ToString();
 					fieldrow[2] = "";
 					// The default must be one of the two entries offered in the pass-mode column.
 					fieldrow[3] = "直接";
@@ -460,14 +460,14 @@ namespace CommonETL
 					// return type. Otherwise the row keeps "" and "直接".
 					for(int i=0; i < this.shape.Xmldefine.Count; i++)
 					{
-						if((((XmlNode)((XmlNode)this.shape.Xmldefine[i]).Attributes["name"]).Value == treenodename) && 
-							(((XmlNode)((XmlNode)this.shape.Xmldefine[i]).Attributes["returntype"]).Value == returntype)) 
+						if((((XmlNode)this.shape.Xmldefine[i]).Attributes["name"].Value == treenodename) && 
+							(((XmlNode)this.shape.Xmldefine[i]).Attributes["returntype"].Value == returntype)) 
 						{
 							XmlNode savedparam = ((XmlNode)this.shape.Xmldefine[i]).SelectSingleNode("parameter[@name='" + fieldrow[0].ToString() + "']");
 							if(savedparam != null)
 							{
-								fieldrow[2] = ((XmlNode)savedparam.Attributes["value"]).Value;
-								fieldrow[3] = ((XmlNode)savedparam.Attributes["valuetype"]).Value;
+								fieldrow[2] = savedparam.Attributes["value"].Value;
+								fieldrow[3] = savedparam.Attributes["valuetype"].Value;
 							}
 						}
 					}

@@ -286,9 +286,9 @@ namespace CommonETL
                         {
                             XmlNode xnn = (XmlNode)shape.Xmldefine[i];
                             String a = xnn.Name;
-                            String r = ((XmlNode)xnn.Attributes["rid"]).Value;
+                            String r = xnn.Attributes["rid"].Value;
                             //如果当前节点的ID==源的属性值
-                            if (tn.Tag.ToString() == ((XmlNode)(shape.Xmldefine[i] as XmlNode).Attributes["rid"]).Value.ToString())
+                            if (tn.Tag.ToString() == (shape.Xmldefine[i] as XmlNode).Attributes["rid"].Value.ToString())
                             {
                                 this.tv_Source.SelectedNode = tn;
                             }
@@ -330,7 +330,7 @@ namespace CommonETL
                     this.password = xn.SelectSingleNode("password").InnerText.ToString();
                     // If CreateConn returns something other than a bool, the cast throws and the
                     // catch below reports it.
-                    Boolean connFlag = (bool)utility.CreateConn(this.driver, this.server, this.database,
+                    Boolean connFlag = utility.CreateConn(this.driver, this.server, this.database,
                                                      this.user, this.password);
                     if (connFlag == false)
                     {

@@ -692,7 +692,7 @@ namespace CommonETL
 		{
 			// The panel held in tp_Target.Controls[0] marks the current wizard step. Next acts
 			// only on the first step and Back only on the second.
-			if((Panel)this.tp_Target.Controls[0] == pl_Target)
+			if(this.tp_Target.Controls[0] == pl_Target)
 			{
 				if(tv_Source.SelectedNode==null || tv_Source.SelectedNode==tv_Source.Nodes[0])
 				{
@@ -748,7 +748,7 @@ namespace CommonETL
 
 		private void bt_Pre_Click(object sender, System.EventArgs e)
 		{
-			if((Panel)this.tp_Target.Controls[0] == pl_Target_Create)
+			if(this.tp_Target.Controls[0] == pl_Target_Create)
 			{
 				this.tp_Target.Controls.RemoveAt(0);
 				this.tp_Target.Controls.Add(this.pl_Target);

@@ -326,9 +326,9 @@ namespace CommonETL
 					{
 						if(((XmlNode)shape.Xmldefine[i]).LocalName=="method")
 						{
-							if(((XmlNode)((XmlNode)shape.Xmldefine[i]).Attributes["name"]).Value==xmindes.Attributes["name"].Value)
+							if(((XmlNode)shape.Xmldefine[i]).Attributes["name"].Value==xmindes.Attributes["name"].Value)
 							{
-								if(((XmlNode)((XmlNode)shape.Xmldefine[i]).Attributes["webrid"]).Value==xmlnod.Attributes["id"].Value)
+								if(((XmlNode)shape.Xmldefine[i]).Attributes["webrid"].Value==xmlnod.Attributes["id"].Value)
 								{
 									this.tv_Web.SelectedNode=childnode;
 									tv_Web.Select();
@@ -469,18 +469,18 @@ namespace CommonETL
 						for( i=0;i<shape.Xmldefine.Count;i++)
 						{
 	
-							if(((XmlNode)((XmlNode)shape.Xmldefine[i]).Attributes["name"]).Value==funcname)
+							if(((XmlNode)shape.Xmldefine[i]).Attributes["name"].Value==funcname)
 							{
-								if(((XmlNode)((XmlNode)shape.Xmldefine[i]).Attributes["webrid"]).Value==rid)
+								if(((XmlNode)shape.Xmldefine[i]).Attributes["webrid"].Value==rid)
 								{
-									if(((XmlNode)((XmlNode)shape.Xmldefine[i]).Attributes["returntype"]).Value==returntype)
+									if(((XmlNode)shape.Xmldefine[i]).Attributes["returntype"].Value==returntype)
 									{
 									
 										XmlNode savedpara=((XmlNode)shape.Xmldefine[i]).SelectSingleNode("parameter[@name='"+rownew[0].ToString()+"']");
 										if(savedpara!=null)
 										{
-											rownew[2]=((XmlNode)savedpara.Attributes["value"]).Value;
-											rownew[3]=((XmlNode)savedpara.Attributes["valuetype"]).Value;
+											rownew[2]=savedpara.Attributes["value"].Value;
+											rownew[3]=savedpara.Attributes["valuetype"].Value;
 										}
 									}
 								}

@@ -71,7 +71,7 @@ namespace CommonLib
 				// string here.
 				String newValue=myLabel.Text.ToString();
 
-				this.SetColumnValueAtRow(dataSource, rowNum, (object)newValue) ;
+				this.SetColumnValueAtRow(dataSource, rowNum, newValue) ;
 			}
 			catch (Exception)
 			{

@@ -66,7 +66,7 @@ namespace CommonLib
 			{
 				Image newValue=myPictureBox.Image;
 				
-				this.SetColumnValueAtRow(dataSource, rowNum, (object)newValue) ;
+				this.SetColumnValueAtRow(dataSource, rowNum, newValue) ;
 			}
 			catch (Exception)
 			{
