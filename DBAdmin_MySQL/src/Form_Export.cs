@@ -424,16 +424,11 @@ namespace DBAdmin_MySQL
 					}
 				}
 				
-				if(newpwd=="")
-				{
-					//设置执行参数
-					process.StartInfo.Arguments=" "+local+" "+database;
-					//不携带密码
-				}
-				else
+				//设置执行参数
+				process.StartInfo.Arguments=" "+local+" "+database;
+				if(newpwd!="")
 				{
 					// mysqldump reads the password from the MYSQL_PWD environment variable.
-					process.StartInfo.Arguments=" "+local+" "+database;
 					process.StartInfo.EnvironmentVariables["MYSQL_PWD"]=newpwd;
 					//携带密码
 				}
