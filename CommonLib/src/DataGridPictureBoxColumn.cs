@@ -190,9 +190,6 @@ namespace CommonLib
 			Brush foreBrush,
 			bool alignToRight)
 		{
-			// Get the string for the cell's value:
-			string texttoGetHeight = this.GetColumnValueAtRow(source, rowNum).ToString();
-
 			// Fills the column region with backcolor:
 			Rectangle rect = bounds ;
 			g.FillRectangle(backBrush, rect);
