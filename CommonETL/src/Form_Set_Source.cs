@@ -328,8 +328,6 @@ namespace CommonETL
                     this.database = xn.SelectSingleNode("database").InnerText.ToString();
                     this.user = xn.SelectSingleNode("user").InnerText.ToString();
                     this.password = xn.SelectSingleNode("password").InnerText.ToString();
-                    // If CreateConn returns something other than a bool, the cast throws and the
-                    // catch below reports it.
                     Boolean connFlag = utility.CreateConn(this.driver, this.server, this.database,
                                                      this.user, this.password);
                     if (connFlag == false)
