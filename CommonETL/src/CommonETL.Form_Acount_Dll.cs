@@ -1063,7 +1063,8 @@ namespace CommonETL
 			if (this.dg_Method.CurrentRowIndex>=0)
 			{
 				//删除参数
-				string methodname = this.ds1.Tables["方法"].DefaultView[this.dg_Method.CurrentRowIndex]["方法名"].ToString();
+				DataRow method = this.ds1.Tables["方法"].DefaultView[this.dg_Method.CurrentRowIndex].Row;
+				string methodname = method["方法名"].ToString();
 				DataRowCollection prows = this.ds1.Tables["参数"].Rows;
 				// Rows are removed from the end backwards, so RemoveAt never shifts a row that has
 				// not yet been checked.
@@ -1075,7 +1076,7 @@ namespace CommonETL
 					}
 				}
 				//删除方法
-				this.ds1.Tables["方法"].Rows.Remove(this.ds1.Tables["方法"].DefaultView[this.dg_Method.CurrentRowIndex].Row);
+				this.ds1.Tables["方法"].Rows.Remove(method);
 			}
 			else
 			{

@@ -1000,17 +1000,17 @@ namespace CommonETL
 		{
 			if(dg_Method.CurrentRowIndex >= 0)
 			{
-				// Select() returns an array copy, so rows can be removed while looping. Parameters
-				// go before the method row because the method name is read through CurrentRowIndex
-				// on every pass, and removing the method would shift that index.
+				// dg_Method shows the table's default view, so its row index is a view index.
+				DataRow method = ds1.Tables["方法"].DefaultView[dg_Method.CurrentRowIndex].Row;
+				// Select() returns an array copy, so rows can be removed while looping.
 				foreach(DataRow dr in ds1.Tables["参数"].Select())
 				{
-					if(dr["方法名"].ToString()==ds1.Tables["方法"].DefaultView[dg_Method.CurrentRowIndex]["方法名"].ToString())
+					if(dr["方法名"].ToString()==method["方法名"].ToString())
 					{
 						ds1.Tables["参数"].Rows.Remove(dr);
 					}
 				}
-				ds1.Tables["方法"].Rows.Remove(ds1.Tables["方法"].DefaultView[dg_Method.CurrentRowIndex].Row);
+				ds1.Tables["方法"].Rows.Remove(method);
 			}
 			else
 			{
