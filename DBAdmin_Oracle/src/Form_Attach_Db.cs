@@ -282,13 +282,10 @@ namespace DBAdmin_Oracle
 		private void bt_Add_File_Click(object sender, System.EventArgs e)
 		{
 			OpenFileDialog openfd = new OpenFileDialog();
-			using(Microsoft.Win32.RegistryKey setupKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\MSSQLServer\\Setup"))
+			string sqlPath = forminit.SqlServerPath();
+			if(sqlPath != null)
 			{
-				object sqlPath = setupKey == null ? null : setupKey.GetValue("SQLPath");
-				if(sqlPath != null)
-				{
-					openfd.InitialDirectory=sqlPath.ToString()+"\\data";
-				}
+				openfd.InitialDirectory=sqlPath+"\\data";
 			}
 			openfd.Multiselect=true;
 			if(openfd.ShowDialog(this)==DialogResult.OK)

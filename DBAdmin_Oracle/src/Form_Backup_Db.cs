@@ -1240,15 +1240,11 @@ namespace DBAdmin_Oracle
 		private void bt_File_Add_Click(object sender, System.EventArgs e)
 		{
 			OpenFileDialog file_dialog = new OpenFileDialog();
-			// The dialog starts in the server's BACKUP folder when the MSSQLServer\Setup key
-			// and its SQLPath value exist on this machine.
-			using(RegistryKey mssqserver = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\MSSQLServer\\Setup"))
+			// The dialog starts in the server's BACKUP folder where this machine has a server.
+			string value = this.forminit.SqlServerPath();
+			if(value != null)
 			{
-				object value = mssqserver == null ? null : mssqserver.GetValue("SQLPath");
-				if(value != null)
-				{
-					file_dialog.InitialDirectory = value.ToString() + "\\BACKUP";
-				}
+				file_dialog.InitialDirectory = value + "\\BACKUP";
 			}
 			
 			file_dialog.Multiselect = true;

@@ -81,6 +81,19 @@ namespace DBAdmin_Oracle
 			return users.Rows.Count > 0 ? users.Rows[0][0].ToString() : "";
 		}
 
+		/// <summary>
+		/// The local SQL Server's folder (HKLM\SOFTWARE\Microsoft\MSSQLServer\Setup, SQLPath); null where
+		/// this machine has no server installed.
+		/// </summary>
+		public string SqlServerPath()
+		{
+			using (Microsoft.Win32.RegistryKey setup = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\MSSQLServer\\Setup"))
+			{
+				object path = setup == null ? null : setup.GetValue("SQLPath");
+				return path == null ? null : path.ToString();
+			}
+		}
+
 		private static string TypeText(string type, object prec, object scale)
 		{
 			switch (type.ToLower())
