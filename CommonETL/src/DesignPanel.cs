@@ -632,6 +632,9 @@ namespace CommonETL
 				{
 					if(shape2.Id==endshape.Id)
 						return 0;
+					// The line walked into this unit is the entry before its last place in the path.
+					t_linshp=(Shape)linearr[linearr.LastIndexOf(shape2)-1];
+					t_shape=t_linshp.StartShape;
 					newarr.Remove(shape2);
 					newarr.Remove(t_linshp);
 					shape2=t_shape;
@@ -1662,11 +1665,15 @@ namespace CommonETL
 					ArrayList preshapes=new ArrayList();
 					//获取下一个待执行的作业单元
 					Shape nextshape=this.NextExecShape(lastshape);
+					// A load unit has no outgoing line: the next unit is then searched from the units already run.
+					for(int i=0;nextshape==null&&i<this.elementArray.Count;i++)
+						if(((Shape)elementArray[i]).Status!=Shape.ExecStatus.Origin)
+							nextshape=this.NextExecShape((Shape)elementArray[i]);
 					//获取所有和nextshape相连接的作业，包括数据提取作业和其他类型的作业
 					for(int i=0;i<this.elementArray.Count;i++)
 					{
 						Shape shape=(Shape)elementArray[i];
-						// nextshape can be null here when lastshape has no outgoing line to an
+						// nextshape can be null here when no unit already run has a line to an
 						// unrun unit; the resulting exception is what ends the run as a failure.
 						if(shape.Type=="5"&&shape.EndShape.Id==nextshape.Id)
 						{

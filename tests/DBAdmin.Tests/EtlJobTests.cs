@@ -50,7 +50,7 @@ namespace DBAdmin.Tests
 		public EtlJobTests()
 		{
 			TestEnv.LayOut();
-			TestEnv.Query("drop table if exists e_src, e_dst");
+			TestEnv.Query("drop table if exists e_src, e_dst, e_dst2");
 			TestEnv.Query("create table e_src (id int primary key, name varchar(40), made datetime, amount decimal(10,2), qty int null)");
 			TestEnv.Query("insert into e_src values (1, 'O''Brien\\\\x', '2024-01-02 03:04:05', 12.50, null), (2, 'b', '2024-11-12 13:14:15', 3.25, 7)");
 			// The repository as the create dialogs write it: one source, one enabled job with its (empty) design, one DLL, one Web Service.
@@ -75,7 +75,7 @@ namespace DBAdmin.Tests
 			web.Close();
 			toolBar.Dispose();
 			Environment.CurrentDirectory = cwd;
-			TestEnv.Query("drop table if exists e_src, e_dst");
+			TestEnv.Query("drop table if exists e_src, e_dst, e_dst2");
 		}
 
 		/// <summary>Serves EtlMark as a SOAP service on a free local port and returns its URL.</summary>
@@ -280,6 +280,35 @@ namespace DBAdmin.Tests
 				methods.SelectedNode = methods.Nodes[0].Nodes[0].Nodes[0];
 				Assert.Equal("", ((DataTable)Field<DataGrid>(dialog, "dg_Selected").DataSource).Rows[1][2]);
 			}
+		}
+
+		[Fact]
+		public void SecondLoadUnit_RunsAfterTheFirst_LineIntoALongPathIsChecked()
+		{
+			ArrayList shapes = DesignJob("select id, name from e_src order by id");
+			// A second load, fed by the Web Service task.
+			Tool("tbb_Db_Target");
+			Drag(420, 200, 420, 200);
+			Tool("tbb_Line_Task");
+			Drag(420, 60, 420, 200);
+			Assert.Equal(12, shapes.Count);
+			Define((Shape)shapes[10], "<source rid='s1' name='e_src'/>", "<target tabletype='new' tablename='e_dst2' adddatatype='append'/>");
+
+			Modal(panel.ExecuteJob);
+
+			Assert.Equal("成功", LastLog().GetAttribute("status"));
+			Assert.Equal(2, TestEnv.Query("select * from e_dst").Rows.Count);
+			Assert.Equal("web", TestEnv.Query("select web from e_dst2 where id = 2").Rows[0][0]);
+
+			// A line from a new SQL task into the DLL task, whose path runs on through the Web Service task to
+			// the loads, closes no loop; one back from the Web Service task to it would.
+			Tool("tbb_Sql_Task");
+			Drag(180, 200, 180, 200);
+			Tool("tbb_Line_Task");
+			Assert.Empty(Modal(() => Drag(180, 200, 305, 75)));
+			Assert.Same(shapes[2], ((Shape)shapes[13]).EndShape);
+			Assert.Equal(new[] { "不能循环连接。" }, Modal(() => Drag(420, 60, 170, 205)));
+			Assert.Equal(14, shapes.Count);
 		}
 	}
 }
