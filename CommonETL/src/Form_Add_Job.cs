@@ -14,6 +14,10 @@ namespace CommonETL
 		private System.Windows.Forms.Button bt_Help;
 		private System.ComponentModel.Container components = null;
 		private string operatetype = "C";
+		/// <summary>
+		/// True once an apply has saved the job; OK closes only then.
+		/// </summary>
+		private bool saved = false;
 		private XmlDocument xmldoc;
 		private TreeView ETLObject;
 		private RichTextBox rtb_Desc;
@@ -298,6 +302,7 @@ namespace CommonETL
                         tnode.ImageIndex = ETLObject.SelectedNode.ImageIndex;
                         tnode.SelectedImageIndex = ETLObject.SelectedNode.SelectedImageIndex;
                         ETLObject.SelectedNode.Nodes.Add(tnode);
+                        saved = true;
                     }
                 }
 
@@ -313,6 +318,7 @@ namespace CommonETL
                     ETLObject.SelectedNode.Text = this.tb_Job_Name.Text;
 
                     xmldoc.Save(Utility.InitEtlObject());
+                    saved = true;
                 }
             }
             catch (Exception ex)
@@ -323,9 +329,13 @@ namespace CommonETL
 
 		private void bt_OK_Click(object sender, System.EventArgs e)
 		{
-			// OK runs the same save path as Apply, then closes.
+			// OK runs the same save path as Apply, then closes once the job is saved: an empty or
+			// taken name, or a failed save, keeps the dialog open.
 			this.bt_Apply.PerformClick();
-			this.Close();
+			if (saved)
+			{
+				this.Close();
+			}
 		}
 	}
 }

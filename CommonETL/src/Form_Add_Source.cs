@@ -37,6 +37,10 @@ namespace CommonETL
 		private XmlDocument xmldoc;
 		private TreeView ETLObject;
 		private string operatetype;
+		/// <summary>
+		/// True once an apply has saved the source; OK closes only then.
+		/// </summary>
+		private bool saved = false;
 		private System.Windows.Forms.Label lb_Type;
 		private System.Windows.Forms.Button bt_Test;
 		private System.Windows.Forms.Button bt_Apply;
@@ -1178,7 +1182,17 @@ namespace CommonETL
 			string database = this.tb_From_DataBase.Text.Trim().ToString();
 			string user = this.tb_From_User.Text.Trim().ToString();
 			string password = this.tb_From_Pwd.Text.Trim().ToString();
-			this.CreateConn(dbtype, server, database, user, password);
+			try
+			{
+				this.CreateConn(dbtype, server, database, user, password);
+			}
+			catch (Exception)
+			{
+				// What the branches above don't catch, such as a connection string the driver
+				// can't read, ends here and keeps the dialog open.
+				MessageBox.Show("测试连接失败。");
+				this.DialogResult = DialogResult.None;
+			}
 			//恢复正常光标
 			Cursor.Current = Cursors.Default;
 		}
@@ -1327,6 +1341,7 @@ namespace CommonETL
 						newnode.ImageIndex = this.ETLObject.SelectedNode.ImageIndex;
 						newnode.SelectedImageIndex = this.ETLObject.SelectedNode.SelectedImageIndex;
 						this.ETLObject.SelectedNode.Nodes.Add(newnode);
+						saved = true;
 					}
 				}
 				else if (this.operatetype == "U")
@@ -1352,6 +1367,7 @@ namespace CommonETL
 					}
 					this.ETLObject.SelectedNode.Text = this.tb_Source_Name.Text;
 					xmldoc.Save(Utility.InitEtlObject());
+					saved = true;
 				}
 			}
 			catch (Exception xe)
@@ -1364,7 +1380,10 @@ namespace CommonETL
 		private void bt_OK_Click(object sender, System.EventArgs e)
 		{
 			this.bt_Apply.PerformClick();
-			this.Close();
+			if (saved)
+			{
+				this.Close();
+			}
 		}
 	}
 }

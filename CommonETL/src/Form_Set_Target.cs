@@ -997,7 +997,7 @@ namespace CommonETL
 			// CurrentRowIndex is -1 when the grid has no current row.
 			if(dg_Relation.CurrentRowIndex>=0)
 			{
-				((DataTable)this.dg_Relation.DataSource).Rows[this.dg_Relation.CurrentRowIndex].Delete();
+				((DataTable)this.dg_Relation.DataSource).DefaultView[this.dg_Relation.CurrentRowIndex].Delete();
 			}
 		}
 		/// <summary>

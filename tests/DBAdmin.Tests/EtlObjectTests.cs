@@ -99,10 +99,21 @@ namespace DBAdmin.Tests
 		public void DataSource_IsCreatedTestedEditedAndDeleted()
 		{
 			Select(0);
-			using (Form_Add_Source dialog = SourceDialog("C", "d_src", TestEnv.Server))
+			using (Form_Add_Source dialog = SourceDialog("C", "", TestEnv.Server))
 			{
+				dialog.Show();
+				// A password the driver can't read in its connection string fails the test; the dialog stays.
+				Set(dialog, "tb_From_Pwd", "a;b");
+				Assert.Equal(new[] { "测试连接失败。" }, Answer(() => Field<Button>(dialog, "bt_Test").PerformClick()));
+				Assert.Equal(DialogResult.None, dialog.DialogResult);
+				Set(dialog, "tb_From_Pwd", TestEnv.Password);
 				Assert.Equal(new[] { "测试连接成功。" }, Answer(() => Call(dialog, "bt_Test_Click")));
-				Call(dialog, "bt_Apply_Click");
+				// OK without a name keeps what was typed; with one, it saves and closes.
+				Assert.Equal(new[] { "数据源名称不能为空" }, Answer(() => Field<Button>(dialog, "bt_OK").PerformClick()));
+				Assert.True(dialog.Visible);
+				Set(dialog, "tb_Source_Name", "d_src");
+				Field<Button>(dialog, "bt_OK").PerformClick();
+				Assert.True(dialog.IsDisposed);
 			}
 			XmlNode item = Saved().SelectSingleNode("root/source/sourceItem[@name='d_src']");
 			Assert.Equal("s1", item.Attributes["id"].Value);
@@ -127,12 +138,24 @@ namespace DBAdmin.Tests
 			Select(1);
 			using (Form_Add_Job dialog = new Form_Add_Job(tree, Field<XmlDocument>(form, "xmldoc"), "C"))
 			{
+				dialog.Show();
 				Set(dialog, "tb_Job_Name", "d_job");
 				Set(dialog, "rtb_Desc", "nightly");
 				Call(dialog, "bt_Apply_Click");
+				// OK after Apply saves nothing more (the name is taken now) and closes.
+				Answer(() => Field<Button>(dialog, "bt_OK").PerformClick());
+				Assert.True(dialog.IsDisposed);
 			}
 			Assert.True(Directory.Exists(Utility.InitEtlDirectory() + "\\Job\\d_job"));
 			Assert.Equal("新建", Saved().SelectSingleNode("root/job/jobItem[@name='d_job']/@status").Value);
+			// Another job of that name: OK shows why and keeps the dialog open.
+			using (Form_Add_Job dialog = new Form_Add_Job(tree, Field<XmlDocument>(form, "xmldoc"), "C"))
+			{
+				dialog.Show();
+				Set(dialog, "tb_Job_Name", "d_job");
+				Assert.Equal(new[] { "已存在名称为'd_job'的作业" }, Answer(() => Field<Button>(dialog, "bt_OK").PerformClick()));
+				Assert.True(dialog.Visible);
+			}
 
 			// A new job has no design file yet, so selecting it reports that (DesignPanel.StartJobDesign).
 			Answer(() => Select(1, 0));
