@@ -33,14 +33,16 @@ namespace DBAdmin.Tests
 			table.Columns.Add("name", typeof(string));
 			table.Rows.Add(1, "一");
 			table.Rows.Add(2, "two");
+			table.Rows.Add(null, "none");
 
 			XmlDocument xml = Utility.TableToXml(table);
 			DataTable back = Utility.XmlToTable(xml);
 
 			Assert.Equal("items", back.TableName);
 			Assert.Equal(typeof(int), back.Columns["id"].DataType);
-			Assert.Equal(2, back.Rows.Count);
+			Assert.Equal(3, back.Rows.Count);
 			Assert.Equal(2, back.Rows[1]["id"]);
+			Assert.Equal(DBNull.Value, back.Rows[2]["id"]);
 			Assert.Equal("一", back.Rows[0]["name"]);
 		}
 

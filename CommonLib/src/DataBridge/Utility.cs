@@ -866,7 +866,8 @@ namespace CommonLib
                 // Values are matched to columns by position, not by the "name" attribute, so the
                 // "col" children of each "rows" element must follow the order of the
                 // "table/columns/col" list. Each value is assigned as a string and the DataTable
-                // converts it to the column's DataType.
+                // converts it to the column's DataType; an empty value of a column that is not a
+                // string is null, as TableToXml writes a null.
                 for (i=0;i< doc.SelectNodes("table/rows").Count;i++) 
                 {
                     dr = dtArticle.NewRow();
@@ -874,7 +875,8 @@ namespace CommonLib
                     // remaining fields at their defaults. A row with more "col" children than
                     // columns fails on the index.
                     for(j=0;j< doc.SelectNodes("table/rows")[i].SelectNodes("col").Count;j++){
-                        dr[j] = doc.SelectNodes("table/rows")[i].SelectNodes("col")[j].Attributes["value"].Value;
+                        string value = doc.SelectNodes("table/rows")[i].SelectNodes("col")[j].Attributes["value"].Value;
+                        dr[j] = value == "" && dtArticle.Columns[j].DataType != typeof(string) ? (object)DBNull.Value : value;
                     }
                     dtArticle.Rows.Add(dr);
                 }
