@@ -511,14 +511,17 @@ namespace DBAdmin_Oracle
 				{
 					forminit.Sql_Exec(driver,connection,database,loguser,sql);
 					// The grid row changes only after Sql_Exec returns without throwing. Columns 3
-					// to 7 hold select, insert, update, delete and exec, in that order.
+					// to 7 hold select, insert, update, delete and exec, in that order. The grid's
+					// cursor is an index into its view, which a sort reorders as the row changes,
+					// so the row is taken once.
 					bt_Commit.Tag="0";
 					bt_Commit.Enabled=false;
-					((DataTable)privgrid.DataSource).Rows[privgrid.CurrentRowIndex][3]=cb_Select.Checked;
-					((DataTable)privgrid.DataSource).Rows[privgrid.CurrentRowIndex][4]=cb_Insert.Checked;
-					((DataTable)privgrid.DataSource).Rows[privgrid.CurrentRowIndex][5]=cb_Update.Checked;
-					((DataTable)privgrid.DataSource).Rows[privgrid.CurrentRowIndex][6]=cb_Delete.Checked;
-					((DataTable)privgrid.DataSource).Rows[privgrid.CurrentRowIndex][7]=cb_Exec.Checked;
+					DataRow row=((DataTable)privgrid.DataSource).DefaultView[privgrid.CurrentRowIndex].Row;
+					row[3]=cb_Select.Checked;
+					row[4]=cb_Insert.Checked;
+					row[5]=cb_Update.Checked;
+					row[6]=cb_Delete.Checked;
+					row[7]=cb_Exec.Checked;
 					((DataTable)privgrid.DataSource).AcceptChanges();
 				}
 				catch (Exception ex)

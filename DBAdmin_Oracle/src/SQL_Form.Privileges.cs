@@ -16,18 +16,21 @@ namespace DBAdmin_Oracle
 			if((DataGrid)((MenuItem)sender).GetContextMenu().SourceControl == dg_TableData)
 			{
 				DataTable tempDataTable=dataTable.Clone();
-				// This copies the current row only when the grid cursor points at an existing row,
-				// so row 0 of tempDataTable exists only then.
-				if(dataTable.Rows.Count>0 && dg_TableData.CurrentRowIndex<dataTable.Rows.Count)
+				// The grid shows the table's default view, so its cursor is a view index. Without
+				// a current row of the table (the grid's new row is not one yet) there is nothing
+				// to delete.
+				if(dg_TableData.CurrentRowIndex>=0 && dg_TableData.CurrentRowIndex<dataTable.DefaultView.Count && !dataTable.DefaultView[dg_TableData.CurrentRowIndex].IsNew)
 				{
 					tempDataTable.Rows.Clear();
-					tempDataTable.ImportRow(dataTable.Rows[dg_TableData.CurrentRowIndex]);
+					tempDataTable.ImportRow(dataTable.DefaultView[dg_TableData.CurrentRowIndex].Row);
 				}
-				int selectRowIndex=dg_TableData.CurrentRowIndex;
+				else
+					return;
+				int selectRowIndex=dataTable.Rows.IndexOf(dataTable.DefaultView[dg_TableData.CurrentRowIndex].Row);
 				// Delete only marks the row; its values were first copied into tempDataTable,
 				// which has the same columns but no rows of its own, so the WHERE clause can be
 				// built from them.
-				dataTable.Rows[dg_TableData.CurrentRowIndex].Delete();
+				dataTable.Rows[selectRowIndex].Delete();
 
 				// The command builder derives its update commands from this select statement, so
 				// it must name the same table as the grid.
@@ -372,16 +375,21 @@ namespace DBAdmin_Oracle
 				usrObjName =tv_Object.SelectedNode.Text.ToString();
 			}
 			
+			if(((DataTable)dg_UserPriv.DataSource).Rows.Count==0)
+			{
+				MessageBox.Show("没有选定要更改权限的行。");
+				return;
+			}
 			// Columns 0 to 7 of the current row must be owner, object, grantee and then five flags
-			// that Convert.ToBoolean can read.
-			Own=((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][0].ToString();
-			Object=((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][1].ToString();
-			Grantee=((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][2].ToString();
-			Grantable=Convert.ToBoolean(((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][3]);
-			Select=Convert.ToBoolean(((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][4]);
-			Insert=Convert.ToBoolean(((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][5]);
-			Update=Convert.ToBoolean(((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][6]);
-			Delete=Convert.ToBoolean(((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][7]);
+			// that Convert.ToBoolean can read. The grid's cursor is an index into its view.
+			Own=((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][0].ToString();
+			Object=((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][1].ToString();
+			Grantee=((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][2].ToString();
+			Grantable=Convert.ToBoolean(((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][3]);
+			Select=Convert.ToBoolean(((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][4]);
+			Insert=Convert.ToBoolean(((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][5]);
+			Update=Convert.ToBoolean(((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][6]);
+			Delete=Convert.ToBoolean(((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][7]);
 
 			
 			Form_UserPriv_Upd editForm=new Form_UserPriv_Upd(dg_UserPriv,driver.setDriver,connection,database.setDatabase,user.setUser,ownValue,usrObjName,Own,Object, Grantee, Grantable,Select,Insert,Update,Delete);
@@ -417,12 +425,12 @@ namespace DBAdmin_Oracle
 			{
 				// The flags and owner come from the column grid, while the object and grantee come
 				// from the current row of the object grid.
-				Select=Convert.ToBoolean(((DataTable)dg_UserPrivCol.DataSource).Rows[dg_UserPrivCol.CurrentRowIndex][2]);
-				Grantable=Convert.ToBoolean(((DataTable)dg_UserPrivCol.DataSource).Rows[dg_UserPrivCol.CurrentRowIndex][3]);
+				Select=Convert.ToBoolean(((DataTable)dg_UserPrivCol.DataSource).DefaultView[dg_UserPrivCol.CurrentRowIndex][2]);
+				Grantable=Convert.ToBoolean(((DataTable)dg_UserPrivCol.DataSource).DefaultView[dg_UserPrivCol.CurrentRowIndex][3]);
 							
-				Own=((DataTable)dg_UserPrivCol.DataSource).Rows[dg_UserPrivCol.CurrentRowIndex][1].ToString();
-				Object=((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][1].ToString();
-				Grantee=((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][2].ToString();			
+				Own=((DataTable)dg_UserPrivCol.DataSource).DefaultView[dg_UserPrivCol.CurrentRowIndex][1].ToString();
+				Object=((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][1].ToString();
+				Grantee=((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][2].ToString();			
 
 				Form_UserColPriv_Upd editForm=new Form_UserColPriv_Upd(dg_UserPrivCol,driver.setDriver,connection,database.setDatabase,user.setUser,ownValue,usrObjName,Own,Object, Grantee, Select,Grantable);
 				editForm.ShowDialog(this);

@@ -264,7 +264,7 @@ namespace DBAdmin_Oracle
 		{
 			try
 			{
-				dg_DbFile.DataSource = Sql_Select("select name as 文件名,filename as 物理文件,size*8 as 大小KB from sysfiles where groupid=?", ((DataTable)dg_Tablespace.DataSource).Rows[dg_Tablespace.CurrentRowIndex][0]);
+				dg_DbFile.DataSource = Sql_Select("select name as 文件名,filename as 物理文件,size*8 as 大小KB from sysfiles where groupid=?", ((DataTable)dg_Tablespace.DataSource).DefaultView[dg_Tablespace.CurrentRowIndex][0]);
 			}
 			catch(Exception ex)
 			{
@@ -277,7 +277,7 @@ namespace DBAdmin_Oracle
 		{
 			try
 			{
-				DataRow row = ((DataTable)dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex];
+				DataRow row = ((DataTable)dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex].Row;
 				dg_UserPrivCol.DataSource = Sql_Select("select o.name as 对象,c.name as 列,"
 					+ "convert(bit,case when exists(select * from sysprotects p where p.id=c.id and p.uid=user_id(?) and p.action=193 and p.protecttype<>206 and (p.columns is null or convert(tinyint,substring(p.columns,c.colid/8+1,1))&power(2,c.colid%8)<>0)) then 1 else 0 end) as 查询,"
 					+ "convert(bit,case when exists(select * from sysprotects p where p.id=c.id and p.uid=user_id(?) and p.action=197 and p.protecttype<>206 and (p.columns is null or convert(tinyint,substring(p.columns,c.colid/8+1,1))&power(2,c.colid%8)<>0)) then 1 else 0 end) as 更新 "
@@ -309,7 +309,7 @@ namespace DBAdmin_Oracle
 				if(e.Button == tbb_Update || e.Button == tbb_Delete)
 				{
 					if(e.Button == tbb_Delete)
-						dataTable.Rows[dg_TableData.CurrentRowIndex].Delete();
+						dataTable.DefaultView[dg_TableData.CurrentRowIndex].Delete();
 					TableAdapter(tv_Object.SelectedNode.Text).Update(dataTable);
 				}
 				else
@@ -333,7 +333,7 @@ namespace DBAdmin_Oracle
 			}
 			if(MoveRow(dg_Column, e.Button, tbb_Col_First, tbb_Col_Pre, tbb_Col_Next, tbb_Col_Last) || dg_Column.CurrentRowIndex < 0)
 				return;
-			string column = columnTable.Rows[dg_Column.CurrentRowIndex][0].ToString();
+			string column = columnTable.DefaultView[dg_Column.CurrentRowIndex][0].ToString();
 			string sql = "";
 			if(e.Button == tbb_Col_Update)
 			{

@@ -19,15 +19,21 @@ namespace DBAdmin_SQLServer
 				// The clone keeps the row's values, since a row marked deleted throws when its
 				// current values are read.
 				DataTable dt = dataTable.Clone();
-				if (dataTable.Rows.Count > 0 && dg_TableData.CurrentRowIndex < dataTable.Rows.Count)
+				// The grid's cursor is an index into the table's default view; without a current
+				// row of the table (the grid's new row is not one yet) there is nothing to delete.
+				if (dg_TableData.CurrentRowIndex >= 0 && dg_TableData.CurrentRowIndex < dataTable.DefaultView.Count && !dataTable.DefaultView[dg_TableData.CurrentRowIndex].IsNew)
 				{
 					dt.Rows.Clear();
-					dt.ImportRow(dataTable.Rows[dg_TableData.CurrentRowIndex]);
+					dt.ImportRow(dataTable.DefaultView[dg_TableData.CurrentRowIndex].Row);
+				}
+				else
+				{
+					return;
 				}
 				// The index is taken before Delete so the duplicate scan below can skip the
 				// deleted row, which stays in Rows until changes are accepted.
-				int rowno = dg_TableData.CurrentRowIndex;
-				dataTable.Rows[dg_TableData.CurrentRowIndex].Delete();
+				int rowno = dataTable.Rows.IndexOf(dataTable.DefaultView[dg_TableData.CurrentRowIndex].Row);
+				dataTable.Rows[rowno].Delete();
 
 				string strSql = "select * from " + tv_Object.SelectedNode.Text.ToString();
 
@@ -379,17 +385,23 @@ namespace DBAdmin_SQLServer
 			{
 				strTableView = tv_Object.SelectedNode.Text.ToString();
 			}
+			if (((DataTable)dg_UserPriv.DataSource).Rows.Count == 0)
+			{
+				MessageBox.Show("没有选定要更改权限的行。");
+				return;
+			}
 			// The grid row layout is: 0 name, 1 grantee, 2 action, then 3 to 7 the select, insert,
-			// update, delete and execute flags. Convert.ToBoolean throws on a null cell.
-			fldName = ((DataTable)this.dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][0].ToString();
-			fldgRantee = ((DataTable)this.dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][1].ToString();
-			string strAction = ((DataTable)this.dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][2].ToString();
+			// update, delete and execute flags. Convert.ToBoolean throws on a null cell. The
+			// grid's cursor is an index into its view.
+			fldName = ((DataTable)this.dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][0].ToString();
+			fldgRantee = ((DataTable)this.dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][1].ToString();
+			string strAction = ((DataTable)this.dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][2].ToString();
 
-			bool fldSelect = Convert.ToBoolean(((DataTable)this.dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][3]);
-			bool fldInsert = Convert.ToBoolean(((DataTable)this.dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][4]);
-			bool fldUpdate = Convert.ToBoolean(((DataTable)this.dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][5]);
-			bool fldDelete = Convert.ToBoolean(((DataTable)this.dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][6]);
-			bool fldExecute = Convert.ToBoolean(((DataTable)this.dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][7]);
+			bool fldSelect = Convert.ToBoolean(((DataTable)this.dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][3]);
+			bool fldInsert = Convert.ToBoolean(((DataTable)this.dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][4]);
+			bool fldUpdate = Convert.ToBoolean(((DataTable)this.dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][5]);
+			bool fldDelete = Convert.ToBoolean(((DataTable)this.dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][6]);
+			bool fldExecute = Convert.ToBoolean(((DataTable)this.dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][7]);
 
 			Form_UserPriv_Upd frmUserPriv_Upd = new Form_UserPriv_Upd(
 				this.dg_UserPriv,
@@ -424,13 +436,13 @@ namespace DBAdmin_SQLServer
 			{
 				// In the column grid, 1 is the column name and 2 and 3 are the select and update
 				// flags. Grantee and action come from the table grid's current row.
-				fldName = ((DataTable)this.dg_UserPrivCol.DataSource).Rows[dg_UserPrivCol.CurrentRowIndex][1].ToString();
+				fldName = ((DataTable)this.dg_UserPrivCol.DataSource).DefaultView[dg_UserPrivCol.CurrentRowIndex][1].ToString();
 			}
-			fldgRantee = ((DataTable)this.dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][1].ToString();
-			string strAction = ((DataTable)this.dg_UserPriv.DataSource).Rows[dg_UserPriv.CurrentRowIndex][2].ToString();
+			fldgRantee = ((DataTable)this.dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][1].ToString();
+			string strAction = ((DataTable)this.dg_UserPriv.DataSource).DefaultView[dg_UserPriv.CurrentRowIndex][2].ToString();
 
-			bool fldSelect = Convert.ToBoolean(((DataTable)this.dg_UserPrivCol.DataSource).Rows[dg_UserPrivCol.CurrentRowIndex][2]);
-			bool fldUpdate = Convert.ToBoolean(((DataTable)this.dg_UserPrivCol.DataSource).Rows[dg_UserPrivCol.CurrentRowIndex][3]);
+			bool fldSelect = Convert.ToBoolean(((DataTable)this.dg_UserPrivCol.DataSource).DefaultView[dg_UserPrivCol.CurrentRowIndex][2]);
+			bool fldUpdate = Convert.ToBoolean(((DataTable)this.dg_UserPrivCol.DataSource).DefaultView[dg_UserPrivCol.CurrentRowIndex][3]);
 
 
 			Form_UserColPriv_Upd frmUserColPriv_Upd = new Form_UserColPriv_Upd(this.dg_UserPrivCol,

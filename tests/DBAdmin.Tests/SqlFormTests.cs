@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using DBAdmin_Oracle;
@@ -148,22 +150,86 @@ namespace DBAdmin.Tests
 			Assert.StartsWith("create table", Field<RichTextBox>(form, "rtb_TempContent").Text);
 		}
 
+		/// <summary>Selects a new node under the given category (its lv_Object number); the T-SQL catalogue pages' failure messages are answered.</summary>
+		private void SelectUnder(string category, string name)
+		{
+			TreeNode parent = null;
+			foreach (TreeNode node in Field<TreeView>(form, "tv_Object").Nodes[0].Nodes[0].Nodes[0].Nodes)
+				if (node.Tag.ToString() == category)
+					parent = node;
+			TreeNode added = parent.Nodes.Add(name);
+			added.Tag = name;
+			Modal(() => Field<TreeView>(form, "tv_Object").SelectedNode = added, f => f.DialogResult = DialogResult.OK);
+		}
+
 		[Fact]
 		public void DataPage_UpdateWritesTheEditedRowsBack()
 		{
 			TestEnv.Query("drop table if exists c_items");
 			TestEnv.Query("create table c_items (id int primary key, name varchar(20))");
 			TestEnv.Query("insert into c_items values (1, 'old')");
-			TreeNode tables = Field<TreeView>(form, "tv_Object").Nodes[0].Nodes[0].Nodes[0].Nodes[0];
-			TreeNode table = tables.Nodes.Add("c_items");
-			table.Tag = "TABLE";
-			// The table's other pages are T-SQL catalogue queries: their failure message is answered.
-			Modal(() => Field<TreeView>(form, "tv_Object").SelectedNode = table, f => f.DialogResult = DialogResult.OK);
+			SelectUnder("3", "c_items");
 			DataTable data = Field<DataTable>(form, "dataTable");
 			data.Rows[0]["name"] = "new";
 			Call(form, "tb_Data_ButtonClick", null, new ToolBarButtonClickEventArgs(Field<ToolBarButton>(form, "tbb_Update")));
 			Assert.Equal("new", TestEnv.Query("select name from c_items where id = 1").Rows[0][0]);
 			TestEnv.Query("drop table c_items");
+		}
+
+		[Fact]
+		public void DataPage_DeleteTakesTheRowUnderTheCursorOfASortedGrid()
+		{
+			TestEnv.Query("drop table if exists c_items");
+			TestEnv.Query("create table c_items (id int primary key, name varchar(20))");
+			TestEnv.Query("insert into c_items values (1, 'a'), (2, 'b'), (3, 'c')");
+			SelectUnder("3", "c_items");
+			DataTable data = Field<DataTable>(form, "dataTable");
+			DataGrid grid = Field<DataGrid>(form, "dg_TableData");
+			Field<TabControl>(form, "tc_Detail").SelectedTab = Field<TabPage>(form, "tp_Data");
+			// A click on the id header sorts the grid's view; the cursor stays on its first row, now id 3.
+			data.DefaultView.Sort = "id desc";
+			grid.CurrentRowIndex = 0;
+			Call(form, "tb_Data_ButtonClick", null, new ToolBarButtonClickEventArgs(Field<ToolBarButton>(form, "tbb_Delete")));
+			Assert.Equal("1,2", string.Join(",", TestEnv.Query("select id from c_items order by id").Rows.Cast<DataRow>().Select(r => r[0])));
+
+			// The right-click menu's delete (on MariaDB it only takes the row out of the grid): the row shown first, id 2.
+			MenuItem delete = Field<MenuItem>(form, "mi_GridEdit_Delete");
+			Call(form, "GridEdit", grid, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+			// As the menu's Show does for the grid it pops up on.
+			typeof(ContextMenu).GetField("src_control", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(grid.ContextMenu, grid);
+			grid.CurrentRowIndex = 0;
+			delete.PerformClick();
+			Assert.Equal(1, Assert.Single(data.DefaultView.Cast<DataRowView>())["id"]);
+			// Once the grid is empty, the delete has nothing to take, its new row (under the cursor) included.
+			delete.PerformClick();
+			Assert.Empty(data.DefaultView);
+			delete.PerformClick();
+			grid.CurrentRowIndex = 0;
+			delete.PerformClick();
+			TestEnv.Query("drop table c_items");
+		}
+
+		[Fact]
+		public void Privileges_ChangeOpensOnTheRowUnderTheCursor_NotOnAnEmptyGrid()
+		{
+			SelectUnder("14", "c_user");
+			DataGrid grid = Field<DataGrid>(form, "dg_UserPriv");
+			// The grid as the catalogue query fills it: type, object, owner, then the five rights.
+			DataTable rights = new DataTable();
+			foreach (string column in new[] { "类型", "对象", "所有者" })
+				rights.Columns.Add(column);
+			foreach (string column in new[] { "查询", "插入", "更新", "删除", "执行" })
+				rights.Columns.Add(column, typeof(bool));
+			// Showing a row asks the T-SQL catalogue for its columns: that failure is answered.
+			Modal(() => grid.DataSource = rights, f => f.DialogResult = DialogResult.OK);
+			Assert.Equal(new[] { "没有选定要更改权限的行。" }, Modal(() => Call(form, "bt_UserPrivOK_Click")));
+
+			rights.Rows.Add("用户表", "a_table", "dbo", true, false, false, false, false);
+			rights.Rows.Add("用户表", "b_table", "dbo", false, false, false, false, false);
+			Modal(() => { rights.DefaultView.Sort = "对象 desc"; grid.CurrentRowIndex = 0; }, f => f.DialogResult = DialogResult.OK);
+			string shown = null;
+			Modal(() => Call(form, "bt_UserPrivOK_Click"), f => shown = Field<TextBox>(f, "tb_Object").Text);
+			Assert.Equal("b_table", shown);
 		}
 	}
 }
