@@ -1461,8 +1461,8 @@ namespace CommonETL
 							shape.Connection=c.Connection;
 						}
 					}
-					// Statements are appended to one script. In replace mode each document starts
-					// the script again, so only the last document's delete and insert are run.
+					// Statements are appended to one script. In replace mode the table is emptied
+					// once, before the inserts of every document.
 					string sql=m_adddatatype;
 					for(int i=0;i<shape.Xmldefine.Count;i++)
 					{
@@ -1506,6 +1506,8 @@ namespace CommonETL
 								else if(element.Attributes["adddatatype"].Value=="replace")
 								{
 									//删除表中数据,然后重新插入数据
+									//先删除表中数据
+									sql=sql+"delete from "+element.SelectSingleNode("relation").Attributes["targettable"].Value+"\r ; \r";
 									for(int d=0;d<preshapes.Count;d++)
 									{
 										ArrayList doclist=(ArrayList)((Shape)preshapes[d]).Result;
@@ -1513,8 +1515,6 @@ namespace CommonETL
 										{
 											XmlDocument script=(XmlDocument)doclist[y];							
 											script.SelectSingleNode("table").Attributes["name"].Value=element.SelectSingleNode("relation").Attributes["targettable"].Value;
-											//先删除表中数据
-											sql="delete from "+script.SelectSingleNode("table").Attributes["name"].Value+"\r ; \r";
 											//将文档转化成sql数据插入语句
 											sql=sql+this.etlinit.XmlDataScript(script,m_databasetype)+" \r";
 										}

@@ -236,7 +236,7 @@ namespace DBAdmin.Tests
 		[Fact]
 		public void DesignedJob_MovesRowsThroughSqlDllAndWebIntoNewTable()
 		{
-			DesignJob("select id, name, made, amount, qty from e_src order by id");
+			ArrayList shapes = DesignJob("select id, name, made, amount, qty from e_src order by id");
 			XmlDocument job = new XmlDocument();
 			job.Load(Utility.InitJobObject("e_job"));
 			Assert.Equal("100", job.SelectSingleNode("root/shape[@type='6']/centerpoint/@y").Value);
@@ -256,6 +256,20 @@ namespace DBAdmin.Tests
 			XmlElement log = LastLog();
 			Assert.Equal("成功", log.GetAttribute("status"));
 			Assert.Contains("作业执行成功", File.ReadAllText(Utility.InitLog("e_job", log.GetAttribute("name"))));
+
+			// Run again as a replace into the table now there, fed by the DLL task too: the old rows go, each document's rows are loaded.
+			((Shape)shapes[4]).Xmldefine.RemoveAt(1);
+			Define((Shape)shapes[4], "<target tabletype='old' adddatatype='replace'><relation targettable='e_dst' targetcolumn='id'/></target>");
+			Tool("tbb_Line_Task");
+			Drag(300, 60, 530, 110);
+
+			Modal(panel.ExecuteJob);
+
+			Assert.Equal("成功", LastLog().GetAttribute("status"));
+			rows = TestEnv.Query("select id, dll, web from e_dst order by id, web");
+			Assert.Equal(4, rows.Rows.Count);
+			Assert.Equal(DBNull.Value, rows.Rows[0]["web"]);
+			Assert.Equal("web", rows.Rows[1]["web"]);
 		}
 
 		[Fact]
